@@ -1,0 +1,271 @@
+namespace App
+{
+    using Microsoft.VisualBasic;
+    using Microsoft.VisualBasic.CompilerServices;
+    using System;
+    using System.Collections;
+    using System.Diagnostics;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public partial class SettingsForm
+    {
+        private void SettingsForm_Load(object sender, EventArgs e)
+        {
+            this.TextBox8.Text = SettingsFile.Current.pk;
+            this.TextBox9.Text = SettingsFile.Current.qg;
+            this.TextBox6.Text = SettingsFile.Current.pl;
+            this.TextBox7.Text = SettingsFile.Current.pm;
+            this.TextBox1.Text = SettingsFile.Current.ps;
+            this.TextBox3.Text = SettingsFile.Current.pt;
+            this.TextBox4.Text = SettingsFile.Current.pu;
+            this.TextBox5.Text = SettingsFile.Current.pv;
+            this.TextBox2.Text = SettingsFile.Current.pw;
+            this.CheckBox1.Checked = SettingsFile.Current.qf;
+            this.TextBox10.Text = SettingsFile.Current.qh.ToString();
+            this.TextBox11.Text = SettingsFile.Current.qi.ToString();
+            this.TextBox12.Text = SettingsFile.Current.qj;
+            this.TextBox13.Text = SettingsFile.Current.qk;
+            this.TextBox14.Text = SettingsFile.Current.ql;
+            switch (this.layoutMode)
+            {
+                case 3:
+                case 4:
+                    this.Label17.Location = new Point(0xa2, 8);
+                    this.Label16.Location = new Point(0x3e8, 8);
+                    break;
+
+                default:
+                    this.Label16.Location = new Point(200, 8);
+                    this.Label17.Location = new Point(0x3e8, 8);
+                    break;
+            }
+        }
+
+        public string StripWhitespace(string value)
+        {
+            string result = value.Replace(" ", "");
+            result = result.Replace("\n", "");
+            return result.Replace("\r", "");
+        }
+
+        private void Button1_Click(object sender, EventArgs e)
+        {
+            string previousCode = SettingsFile.Current.pk;
+            string previousMail = SettingsFile.Current.qg;
+            SettingsFile.Current.pk = this.StripWhitespace(this.TextBox8.Text);
+            SettingsFile.Current.qg = this.StripWhitespace(this.TextBox9.Text);
+            if ((Operators.CompareString(SettingsFile.Current.pk, "", false) == 0) || (Operators.CompareString(SettingsFile.Current.qg, "", false) == 0))
+            {
+                if ((Operators.CompareString(previousCode, "", false) != 0) && (Operators.CompareString(previousMail, "", false) != 0))
+                {
+                    App.Configuration.e.uu.uw.cx = true;
+                }
+            }
+            else if ((Operators.CompareString(SettingsFile.Current.pk, previousCode, false) != 0) || (Operators.CompareString(SettingsFile.Current.qg, previousMail, false) != 0))
+            {
+                App.Configuration.e.uu.uw.cx = true;
+            }
+            SettingsFile.Current.pl = this.StripWhitespace(this.TextBox6.Text);
+            SettingsFile.Current.pm = this.StripWhitespace(this.TextBox7.Text);
+            SettingsFile.Current.ps = this.TextBox1.Text;
+            SettingsFile.Current.pt = this.TextBox3.Text;
+            SettingsFile.Current.pu = this.TextBox4.Text;
+            SettingsFile.Current.pv = this.TextBox5.Text;
+            SettingsFile.Current.pw = this.TextBox2.Text;
+            SettingsFile.Current.qf = this.CheckBox1.Checked;
+            SettingsFile.Current.qh = int.Parse(this.TextBox10.Text);
+            SettingsFile.Current.qi = int.Parse(this.TextBox11.Text);
+            SettingsFile.Current.qj = this.TextBox12.Text;
+            SettingsFile.Current.qk = this.TextBox13.Text;
+            SettingsFile.Current.ql = this.TextBox14.Text;
+            SettingsFile.SaveSettings();
+            this.Close();
+        }
+
+        private void Button2_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        public SettingsForm()
+        {
+            base.Load += new EventHandler(this.SettingsForm_Load);
+            this.InitializeComponent();
+            this.StartPosition = FormStartPosition.CenterScreen;
+        }
+
+        private void TextBox1_TextChanged(object sender, EventArgs e)
+        {
+            if (this.TextBox1.Text.Length > 7)
+            {
+                this.TextBox1.Text = "";
+            }
+            if (!Helpers.IsInteger(this.TextBox1.Text))
+            {
+                this.TextBox1.Text = "";
+            }
+        }
+
+        private void TextBox14_TextChanged(object sender, EventArgs e)
+        {
+            if (!Helpers.IsInteger(this.TextBox14.Text))
+            {
+                this.TextBox14.Text = "";
+            }
+        }
+
+        private void TextBox3_TextChanged(object sender, EventArgs e)
+        {
+            if (!Helpers.IsInteger(this.TextBox3.Text))
+            {
+                this.TextBox3.Text = "";
+            }
+        }
+
+        private void TextBox4_TextChanged(object sender, EventArgs e)
+        {
+            if (!Helpers.IsInteger(this.TextBox4.Text))
+            {
+                this.TextBox4.Text = "";
+            }
+        }
+
+        private void TextBox5_TextChanged(object sender, EventArgs e)
+        {
+            if (!Helpers.IsInteger(this.TextBox5.Text))
+            {
+                this.TextBox5.Text = "";
+            }
+        }
+
+        private void TextBox2_TextChanged(object sender, EventArgs e)
+        {
+            if (!Helpers.IsInteger(this.TextBox2.Text))
+            {
+                this.TextBox2.Text = "";
+            }
+        }
+
+        private void Label16_Click(object sender, EventArgs e)
+        {
+            Process.Start(Helpers.DecodeCharList(Resources.Messages.yr));
+            this.Close();
+        }
+
+        private void Label17_Click(object sender, EventArgs e)
+        {
+            Process.Start(Helpers.DecodeCharList(Resources.Messages.zb) + Uri.EscapeDataString(SettingsFile.Current.pk ?? "") + "&app=Dope&mail=" + Uri.EscapeDataString(SettingsFile.Current.qg ?? ""));
+            this.Close();
+        }
+
+        private void Label18_Click(object sender, EventArgs e)
+        {
+            Process.Start(Helpers.DecodeCharList(Resources.Messages.zd));
+        }
+
+        private void TextBox10_TextChanged(object sender, EventArgs e)
+        {
+            if (!Helpers.IsInteger(this.TextBox10.Text))
+            {
+                this.TextBox10.Text = "0";
+            }
+            else if (int.Parse(this.TextBox10.Text) > 0x17)
+            {
+                this.TextBox10.Text = "";
+            }
+        }
+
+        private void TextBox11_TextChanged(object sender, EventArgs e)
+        {
+            if (!Helpers.IsInteger(this.TextBox11.Text))
+            {
+                this.TextBox11.Text = "0";
+            }
+            else if (int.Parse(this.TextBox11.Text) > 0x18)
+            {
+                this.TextBox11.Text = "";
+            }
+        }
+
+        private void Label25_Click(object sender, EventArgs e)
+        {
+            Interaction.MsgBox("Dope Ver.1.0\r\n\r\n" + Resources.Messages.yp, MsgBoxStyle.OkOnly, null);
+        }
+
+        private void TextBox12_Leave(object sender, EventArgs e)
+        {
+            if (this.TextBox12.Text.Length < 8)
+            {
+                string padding = "";
+                int last = 7 - this.TextBox12.Text.Length;
+                for (int i = 0; i <= last; i++)
+                {
+                    padding = padding + "0";
+                }
+                this.TextBox12.Text = this.TextBox12.Text + padding;
+            }
+        }
+
+        private void TextBox13_Leave(object sender, EventArgs e)
+        {
+            if (this.TextBox13.Text.Length < 8)
+            {
+                string padding = "";
+                int last = 7 - this.TextBox13.Text.Length;
+                for (int i = 0; i <= last; i++)
+                {
+                    padding = padding + "0";
+                }
+                this.TextBox13.Text = this.TextBox13.Text + padding;
+            }
+        }
+
+        private void TextBox12_TextChanged(object sender, EventArgs e)
+        {
+            if (!Helpers.IsInteger(this.TextBox12.Text))
+            {
+                this.TextBox12.Text = "";
+            }
+            if (this.TextBox12.Text.Length > 8)
+            {
+                this.TextBox12.Text = Microsoft.VisualBasic.Strings.Mid(this.TextBox12.Text, 1, 8);
+                this.TextBox12.SelectionStart = this.TextBox12.Text.Length;
+            }
+        }
+
+        private void TextBox13_TextChanged(object sender, EventArgs e)
+        {
+            if (!Helpers.IsInteger(this.TextBox13.Text))
+            {
+                this.TextBox13.Text = "";
+            }
+            if (this.TextBox13.Text.Length > 8)
+            {
+                this.TextBox13.Text = Microsoft.VisualBasic.Strings.Mid(this.TextBox13.Text, 1, 8);
+                this.TextBox13.SelectionStart = this.TextBox13.Text.Length;
+            }
+        }
+
+        public struct SortItem
+        {
+            public int Offset;
+            public int Priority;
+        }
+
+        public class RangeComparer : IComparer
+        {
+            [DebuggerNonUserCode]
+            public RangeComparer()
+            {
+            }
+
+            public int Compare(object x, object y)
+            {
+                SettingsForm.SortItem first = (x == null) ? default(SettingsForm.SortItem) : (SettingsForm.SortItem) x;
+                SettingsForm.SortItem second = (y == null) ? default(SettingsForm.SortItem) : (SettingsForm.SortItem) y;
+                return checked(first.Priority - second.Priority);
+            }
+        }
+    }
+}
