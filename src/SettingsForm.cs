@@ -12,21 +12,21 @@ namespace App
     {
         private void SettingsForm_Load(object sender, EventArgs e)
         {
-            this.TextBox8.Text = SettingsFile.Current.pk;
-            this.TextBox9.Text = SettingsFile.Current.qg;
-            this.TextBox6.Text = SettingsFile.Current.pl;
-            this.TextBox7.Text = SettingsFile.Current.pm;
-            this.TextBox1.Text = SettingsFile.Current.ps;
-            this.TextBox3.Text = SettingsFile.Current.pt;
-            this.TextBox4.Text = SettingsFile.Current.pu;
-            this.TextBox5.Text = SettingsFile.Current.pv;
-            this.TextBox2.Text = SettingsFile.Current.pw;
-            this.CheckBox1.Checked = SettingsFile.Current.qf;
-            this.TextBox10.Text = SettingsFile.Current.qh.ToString();
-            this.TextBox11.Text = SettingsFile.Current.qi.ToString();
-            this.TextBox12.Text = SettingsFile.Current.qj;
-            this.TextBox13.Text = SettingsFile.Current.qk;
-            this.TextBox14.Text = SettingsFile.Current.ql;
+            this.TextBox8.Text = SettingsFile.Current.sellerId;
+            this.TextBox9.Text = SettingsFile.Current.extraNote;
+            this.TextBox6.Text = SettingsFile.Current.marketplaceId;
+            this.TextBox7.Text = SettingsFile.Current.serviceEndpoint;
+            this.TextBox1.Text = SettingsFile.Current.minPriceText;
+            this.TextBox3.Text = SettingsFile.Current.maxPriceText;
+            this.TextBox4.Text = SettingsFile.Current.startPriceText;
+            this.TextBox5.Text = SettingsFile.Current.endPriceText;
+            this.TextBox2.Text = SettingsFile.Current.stepPriceText;
+            this.CheckBox1.Checked = SettingsFile.Current.excludeAcceptable;
+            this.TextBox10.Text = SettingsFile.Current.quietStartHour.ToString();
+            this.TextBox11.Text = SettingsFile.Current.quietEndHour.ToString();
+            this.TextBox12.Text = SettingsFile.Current.minCodeText;
+            this.TextBox13.Text = SettingsFile.Current.maxCodeText;
+            this.TextBox14.Text = SettingsFile.Current.defaultPriceText;
             switch (this.layoutMode)
             {
                 case 3:
@@ -51,34 +51,34 @@ namespace App
 
         private void Button1_Click(object sender, EventArgs e)
         {
-            string previousCode = SettingsFile.Current.pk;
-            string previousMail = SettingsFile.Current.qg;
-            SettingsFile.Current.pk = this.StripWhitespace(this.TextBox8.Text);
-            SettingsFile.Current.qg = this.StripWhitespace(this.TextBox9.Text);
-            if ((Operators.CompareString(SettingsFile.Current.pk, "", false) == 0) || (Operators.CompareString(SettingsFile.Current.qg, "", false) == 0))
+            string previousCode = SettingsFile.Current.sellerId;
+            string previousMail = SettingsFile.Current.extraNote;
+            SettingsFile.Current.sellerId = this.StripWhitespace(this.TextBox8.Text);
+            SettingsFile.Current.extraNote = this.StripWhitespace(this.TextBox9.Text);
+            if ((Operators.CompareString(SettingsFile.Current.sellerId, "", false) == 0) || (Operators.CompareString(SettingsFile.Current.extraNote, "", false) == 0))
             {
                 if ((Operators.CompareString(previousCode, "", false) != 0) && (Operators.CompareString(previousMail, "", false) != 0))
                 {
-                    App.Configuration.e.uu.uw.cx = true;
+                    App.Configuration.MyProject.Forms.MainForm.RegistrationChanged = true;
                 }
             }
-            else if ((Operators.CompareString(SettingsFile.Current.pk, previousCode, false) != 0) || (Operators.CompareString(SettingsFile.Current.qg, previousMail, false) != 0))
+            else if ((Operators.CompareString(SettingsFile.Current.sellerId, previousCode, false) != 0) || (Operators.CompareString(SettingsFile.Current.extraNote, previousMail, false) != 0))
             {
-                App.Configuration.e.uu.uw.cx = true;
+                App.Configuration.MyProject.Forms.MainForm.RegistrationChanged = true;
             }
-            SettingsFile.Current.pl = this.StripWhitespace(this.TextBox6.Text);
-            SettingsFile.Current.pm = this.StripWhitespace(this.TextBox7.Text);
-            SettingsFile.Current.ps = this.TextBox1.Text;
-            SettingsFile.Current.pt = this.TextBox3.Text;
-            SettingsFile.Current.pu = this.TextBox4.Text;
-            SettingsFile.Current.pv = this.TextBox5.Text;
-            SettingsFile.Current.pw = this.TextBox2.Text;
-            SettingsFile.Current.qf = this.CheckBox1.Checked;
-            SettingsFile.Current.qh = int.Parse(this.TextBox10.Text);
-            SettingsFile.Current.qi = int.Parse(this.TextBox11.Text);
-            SettingsFile.Current.qj = this.TextBox12.Text;
-            SettingsFile.Current.qk = this.TextBox13.Text;
-            SettingsFile.Current.ql = this.TextBox14.Text;
+            SettingsFile.Current.marketplaceId = this.StripWhitespace(this.TextBox6.Text);
+            SettingsFile.Current.serviceEndpoint = this.StripWhitespace(this.TextBox7.Text);
+            SettingsFile.Current.minPriceText = this.TextBox1.Text;
+            SettingsFile.Current.maxPriceText = this.TextBox3.Text;
+            SettingsFile.Current.startPriceText = this.TextBox4.Text;
+            SettingsFile.Current.endPriceText = this.TextBox5.Text;
+            SettingsFile.Current.stepPriceText = this.TextBox2.Text;
+            SettingsFile.Current.excludeAcceptable = this.CheckBox1.Checked;
+            SettingsFile.Current.quietStartHour = int.Parse(this.TextBox10.Text);
+            SettingsFile.Current.quietEndHour = int.Parse(this.TextBox11.Text);
+            SettingsFile.Current.minCodeText = this.TextBox12.Text;
+            SettingsFile.Current.maxCodeText = this.TextBox13.Text;
+            SettingsFile.Current.defaultPriceText = this.TextBox14.Text;
             SettingsFile.SaveSettings();
             this.Close();
         }
@@ -149,19 +149,19 @@ namespace App
 
         private void Label16_Click(object sender, EventArgs e)
         {
-            Process.Start(Helpers.DecodeCharList(Resources.Messages.yr));
+            Process.Start("xdg-open", Helpers.DecodeCharList(Resources.Messages.yr));
             this.Close();
         }
 
         private void Label17_Click(object sender, EventArgs e)
         {
-            Process.Start(Helpers.DecodeCharList(Resources.Messages.zb) + Uri.EscapeDataString(SettingsFile.Current.pk ?? "") + "&app=Dope&mail=" + Uri.EscapeDataString(SettingsFile.Current.qg ?? ""));
+            Process.Start("xdg-open", Helpers.DecodeCharList(Resources.Messages.zb) + Uri.EscapeDataString(SettingsFile.Current.sellerId ?? "") + "&app=Dope&mail=" + Uri.EscapeDataString(SettingsFile.Current.extraNote ?? ""));
             this.Close();
         }
 
         private void Label18_Click(object sender, EventArgs e)
         {
-            Process.Start(Helpers.DecodeCharList(Resources.Messages.zd));
+            Process.Start("xdg-open", Helpers.DecodeCharList(Resources.Messages.zd));
         }
 
         private void TextBox10_TextChanged(object sender, EventArgs e)

@@ -256,5 +256,10 @@ public class OfferListingParser
 	{
 		return this.reasons;
 	}
+
+	public string[] nz()
+	{
+		return this.asins;
+	}
 }
 }

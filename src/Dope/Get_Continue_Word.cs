@@ -164,7 +164,7 @@ internal sealed class Helpers
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.NoOptimization)]
 	public static void WriteErrorLog(string message)
 	{
-		System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(App.Configuration.MyProject.Application.Info.DirectoryPath + "\\Error_Log.txt", true, Encoding.GetEncoding("Shift_JIS"));
+		System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(System.IO.Path.Combine(App.Configuration.MyProject.Application.Info.DirectoryPath, "Error_Log.txt"), true, Encoding.GetEncoding("Shift_JIS"));
 		DateTime now = DateTime.Now;
 		string entry = now.ToString() + "\r\n" + message + "\r\n--------------------------------------------------------------------\r\n";
 		streamWriter.Write(entry);
@@ -265,7 +265,7 @@ internal sealed class Helpers
 	public static Hashtable LoadPublishers()
 	{
 		string currentDirectory = System.IO.Directory.GetCurrentDirectory();
-		string path = currentDirectory + "\\出版社一覧.txt";
+		string path = System.IO.Path.Combine(currentDirectory, "出版社一覧.txt");
 		Encoding encoding = Encoding.GetEncoding("Shift-JIS");
 		string content;
 		try
@@ -287,7 +287,7 @@ internal sealed class Helpers
 		{
 			if (RegexUtil.IsMatch(lines[i], "\\d+：.+"))
 			{
-				App.Configuration.MyProject.Forms.MainForm.PublisherList.Items.Add(lines[i]);
+				App.Configuration.MyProject.Forms.MainForm.RankingComboBox.Items.Add(lines[i]);
 				string[] parts = Strings.Split(lines[i], "：", -1, CompareMethod.Binary);
 				hashtable[parts[0]] = lines[i];
 			}
@@ -427,13 +427,13 @@ internal sealed class Helpers
 	// 除外金額リストの設定
 	public static void LoadRanges(string text)
 	{
-		ResultBuffer.ExcludedRanges.Clear();
+		ResultBuffer.IgnoredRanges.Clear();
 		if (Operators.CompareString(text, "", false) != 0)
 		{
 			string[] lines = Strings.Split(text, "\r\n", -1, CompareMethod.Binary);
 			foreach (string line in lines)
 			{
-				ResultBuffer.ExcludedRanges.Add(line);
+				ResultBuffer.IgnoredRanges.Add(line);
 			}
 		}
 	}
@@ -447,7 +447,7 @@ internal sealed class Helpers
 			price = 400000000;
 		}
 		int previousUpper = 0;
-		IEnumerator enumerator = ResultBuffer.ExcludedRanges.GetEnumerator();
+		IEnumerator enumerator = ResultBuffer.IgnoredRanges.GetEnumerator();
 		try
 		{
 			while (enumerator.MoveNext())

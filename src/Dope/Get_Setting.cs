@@ -69,8 +69,8 @@ public class AppSettings
 		this.extraNote = "";
 		this.quietStartHour = 0;
 		this.quietEndHour = 6;
-		this.minCodeText = "000000000";
-		this.maxCodeText = "999999999";
+		this.minCodeText = "00000000";
+		this.maxCodeText = "99999999";
 		this.defaultPriceText = "1000";
 	}
 
@@ -84,7 +84,35 @@ internal sealed class SettingsFile
 
 	public static string GetSettingsPath()
 	{
-		return Application.StartupPath + "\\Setting.txt";
+		return Path.Combine(Application.StartupPath, "Setting.txt");
+	}
+
+	// 設定ファイルを読み込む（なければ既定値で作成、読めなければ既定値に戻して false）
+	public static bool qo()
+	{
+		string path = SettingsFile.GetSettingsPath();
+		if (!Helpers.FileExists(path))
+		{
+			SettingsFile.SaveSettings();
+			return true;
+		}
+		bool result;
+		try
+		{
+			result = SettingsFile.LoadSettings(SettingsFile.ReadText(path));
+		}
+		catch (Exception ex)
+		{
+			ProjectData.SetProjectError(ex);
+			result = false;
+			ProjectData.ClearProjectError();
+		}
+		if (!result)
+		{
+			SettingsFile.Current = new AppSettings();
+			SettingsFile.SaveSettings();
+		}
+		return result;
 	}
 
 	public static bool SaveSettings()

@@ -471,8 +471,8 @@ namespace App
 			Helpers.publisherTable = new Hashtable();
 			Helpers.publisherTable = Helpers.LoadPublishers();
 			//AFTファイルの読み込み
-			ResultBuffer.rp = new ArrayList();
-			LoadLines(ResultBuffer.rp, ResultBuffer._);
+			ResultBuffer.IgnoredRanges = new ArrayList();
+			LoadLines(ResultBuffer.IgnoredRanges, ResultBuffer._);
 			//bmファイルの読み込み
 			bookmarks = new ArrayList();
 			LoadLines(bookmarks, ResultBuffer.rm);
@@ -519,7 +519,7 @@ namespace App
 			}
 			
 			SaveWindowState();
-			ListStorage.tf(ResultBuffer._, ResultBuffer.rp);
+			ListStorage.tf(ResultBuffer._, ResultBuffer.IgnoredRanges);
 			ListStorage.tf(ResultBuffer.rm, bookmarks);
 		}
 		
@@ -627,6 +627,7 @@ namespace App
 			Param3.Append(SettingsFile.Current.serviceEndpoint);
 			
 			StringBuilder Param = new StringBuilder();
+			Param.Capacity = 2048;
 			StringBuilder Param2 = new StringBuilder();
 			Param2.Capacity = 2048;
 			
@@ -1065,6 +1066,14 @@ namespace App
 			
 		}
 		
+		//*** リストでEnter ***
+		private void OnResultKeyDown(object x, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter & ResultList.SelectedItems.Count > 0) {
+				OpenOfferListing();
+			}
+		}
+		
 		//*** カラムクリック（リストソート）***
 		private void OnColumnClick(object x, System.Windows.Forms.ColumnClickEventArgs e)
 		{
@@ -1406,7 +1415,7 @@ namespace App
 			if (ResultList.SelectedItems[0].Index > -1) {
 				string asin;
 				asin = ResultList.SelectedItems[0].SubItems[8].Text;
-				System.Diagnostics.Process.Start("http://www.amazon.co.jp/gp/offer-listing/" + asin + "/sr=/qid=/ref=olp_tab_all");
+				System.Diagnostics.Process.Start("xdg-open", "http://www.amazon.co.jp/gp/offer-listing/" + asin + "/sr=/qid=/ref=olp_tab_all");
 			}
 		}
 		
@@ -1418,7 +1427,7 @@ namespace App
 			if (ResultList.SelectedItems[0].Index > -1) {
 				string asin;
 				asin = ResultList.SelectedItems[0].SubItems[8].Text;
-				System.Diagnostics.Process.Start("http://mnrate.com/past.php?kwd=" + asin);
+				System.Diagnostics.Process.Start("xdg-open", "http://mnrate.com/past.php?kwd=" + asin);
 			}
 		}
 		
