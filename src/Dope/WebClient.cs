@@ -100,7 +100,7 @@ public class ScanProgress
 		{
 			misses = checked(misses + 1);
 		}
-		App.Configuration.MyProject.Forms.MainForm.Dispatch("Message", "検索済み " + (position - start + 1).ToString("#,0") + " 件目まで　出品なし " + misses.ToString() + " 回", 0);
+		App.Configuration.MyProject.Forms.MainForm.Dispatch("Message", "検索済み " + (position - start + 20).ToString("#,0") + " 件目まで　出品なし " + misses.ToString() + " 回", 0);
 	}
 }
 }

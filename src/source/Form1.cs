@@ -619,11 +619,13 @@ namespace App
 			ScanProgress ww = new ScanProgress(bb);
 			
 			StringBuilder uri = new StringBuilder();
+			uri.Capacity = 2048;
 			uri.Append(ResultBuffer.ro.GetColumns()[3]);
 			
 			StringBuilder uri2 = new StringBuilder();
 			uri2.Append(ResultBuffer.ro.GetColumns()[4]);
 			StringBuilder Param3 = new StringBuilder();
+			Param3.Capacity = 2048;
 			Param3.Append(SettingsFile.Current.serviceEndpoint);
 			
 			StringBuilder Param = new StringBuilder();
@@ -1171,7 +1173,7 @@ namespace App
 		public void BuildContextMenu(int sw)
 		{
 			int ha;
-			for (ha = 0; ha <= (ResultContextMenu.Items.Count - 1); ha++) {
+			for (ha = ResultContextMenu.Items.Count - 1; ha >= 0; ha--) {
 				ResultContextMenu.Items.Remove(ResultContextMenu.Items[0]);
 			}
 			ResultContextMenu.Items.Add("モノレートへジャンプする", null, OnJumpToPriceHistory);
