@@ -105,7 +105,7 @@ namespace App.Tests
             Ui.Run(() =>
             {
                 MainForm form = Ui.Start();
-                Ui.Browsed();
+                Ui.Browsed(0);
                 using (SettingsForm settings = new SettingsForm())
                 {
                     Ui.Answer(dialog =>
@@ -133,10 +133,10 @@ namespace App.Tests
                 Assert.Equal("Dope Ver.1.0\r\n\r\n" + Resources.Messages.yp, Ui.Said.Last());
                 Assert.Equal(new[]
                 {
+                    "http://127.0.0.1:18931/account?code=U1&app=Dope&mail=a%40b.jp",
                     "http://127.0.0.1:18931/price",
                     "http://127.0.0.1:18931/register",
-                    "http://127.0.0.1:18931/account?code=U1&app=Dope&mail=a%40b.jp",
-                }, Ui.Browsed());
+                }, Ui.Browsed(3));
                 Ui.Exit(form);
             });
         }
@@ -326,7 +326,7 @@ namespace App.Tests
                 Ui.Call(form.ResultList, "OnColumnClick", new ColumnClickEventArgs(3));
                 Assert.Equal(new[] { "4100000057", "4100000030", "4100000014" }, Isbns(form));
 
-                Ui.Browsed();
+                Ui.Browsed(0);
                 form.ResultList.Items[0].Selected = true;
                 Ui.Call(form.ResultList, "OnDoubleClick", EventArgs.Empty);
                 Ui.Call(form.ResultList, "OnKeyDown", new KeyEventArgs(Keys.Enter));
@@ -336,10 +336,10 @@ namespace App.Tests
                 form.ResultContextMenu.Items[0].PerformClick();
                 Assert.Equal(new[]
                 {
-                    "http://www.amazon.co.jp/gp/offer-listing/4100000057/sr=/qid=/ref=olp_tab_all",
-                    "http://www.amazon.co.jp/gp/offer-listing/4100000057/sr=/qid=/ref=olp_tab_all",
                     "http://mnrate.com/past.php?kwd=4100000057",
-                }, Ui.Browsed());
+                    "http://www.amazon.co.jp/gp/offer-listing/4100000057/sr=/qid=/ref=olp_tab_all",
+                    "http://www.amazon.co.jp/gp/offer-listing/4100000057/sr=/qid=/ref=olp_tab_all",
+                }, Ui.Browsed(3));
                 Ui.Exit(form);
             });
         }

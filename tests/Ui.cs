@@ -166,16 +166,14 @@ namespace App.Tests
             return item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
         }
 
-        // Lines the browser stand-in recorded since the last call
-        public static string[] Browsed()
+        // The addresses the browser stand-in was given since the last call (sorted), once there are that many
+        public static string[] Browsed(int count)
         {
             string log = Environment.GetEnvironmentVariable("DOPE_BROWSER_LOG") ?? "/tmp/dope-browser.log";
-            Pause(500);
-            if (!File.Exists(log))
-                return new string[0];
-            string[] lines = File.ReadAllLines(log);
+            WaitFor(() => count == 0 || File.Exists(log) && File.ReadAllLines(log).Length >= count);
+            string[] lines = File.Exists(log) ? File.ReadAllLines(log) : new string[0];
             File.Delete(log);
-            return lines;
+            return lines.OrderBy(line => line, StringComparer.Ordinal).ToArray();
         }
 
         public static object Call(object target, string method, params object[] arguments)
