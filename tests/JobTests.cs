@@ -293,6 +293,8 @@ namespace App.Tests
                 SettingsFile.Current.quietEndHour = (hour + 3) % 24;
                 SettingsFile.Current.minCodeText = "10000000";
                 SettingsFile.Current.maxCodeText = "10000030";
+                form.IsbnPrefixBox.Text = "10";
+                form.IsbnSuffixBox.Text = "000230";
                 Ui.Reply(DialogResult.OK);
                 form.ScheduledPatrolMenuItem.PerformClick();
                 Assert.False(form.Visible);
@@ -304,6 +306,7 @@ namespace App.Tests
                 SettingsFile.Current.quietEndHour = hour + 1;
                 Ui.WaitFor(() => form.ResultList.Items.Count >= 6, 60);
                 Assert.Equal(Isbns(form).Take(3), Isbns(form).Skip(3).Take(3));
+                Assert.Matches("^検索済み [24]0 件目まで", form.StatusLabel.Text);
                 Ui.Call(form, "OnTrayDoubleClick", form.TrayIcon, EventArgs.Empty);
                 Assert.True(form.Visible);
                 Ui.WaitFor(() => !Ui.Field<bool>(form, "isScanning"));

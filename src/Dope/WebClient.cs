@@ -87,6 +87,8 @@ public class ScanProgress
 	private int start;
 	// 出品が見つからなかった回数
 	private int misses;
+	// 前回検索したISBN（巡回で範囲の先頭へ戻ったら数え直す）
+	private int last = int.MaxValue;
 
 	public ScanProgress(int start)
 	{
@@ -96,6 +98,11 @@ public class ScanProgress
 	// position...検索したISBN（9桁） found...出品が見つかったか
 	public void sc(int position, bool found)
 	{
+		if (position < last)
+		{
+			start = position;
+		}
+		last = position;
 		if (!found)
 		{
 			misses = checked(misses + 1);
