@@ -371,7 +371,8 @@ namespace App.Tests
                 form.ResultContextMenu.Items[1].PerformClick();
                 Assert.Equal(new[] { "4100000030" }, Isbns(form));
                 Ui.Exit(form);
-                Assert.Single(File.ReadAllLines(Ui.InStartup("bm.txt")));
+                string[] kept = File.ReadAllLines(Ui.InStartup("bm.txt"));
+                Assert.Single(kept);
 
                 form = Ui.Start(fresh: false);
                 form.OpenBookmarkMenuItem.PerformClick();
@@ -379,6 +380,14 @@ namespace App.Tests
                 Ui.Reply(DialogResult.OK);
                 form.ClearBookmarksMenuItem.PerformClick();
                 Assert.Empty(form.ResultList.Items);
+                Ui.Exit(form);
+                Assert.Empty(File.ReadAllLines(Ui.InStartup("bm.txt")));
+
+                // 全て削除する clears them while the list is empty too
+                File.WriteAllLines(Ui.InStartup("bm.txt"), kept);
+                form = Ui.Start(fresh: false);
+                Ui.Reply(DialogResult.OK);
+                form.ClearBookmarksMenuItem.PerformClick();
                 Ui.Exit(form);
                 Assert.Empty(File.ReadAllLines(Ui.InStartup("bm.txt")));
             });

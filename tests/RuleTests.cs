@@ -41,6 +41,7 @@ namespace App.Tests
             OfferListingParser parser = new OfferListingParser(Result("4100000014", offers), 100, 1000, 1000, 30);
             Assert.Equal(reason, parser.GetReasons()[0]);
             Assert.Equal(reason == "" || reason == "NONE" ? "" : "4100000014", parser.nz()[0]);
+            Assert.Equal(parser.nz()[0] == "" ? "" : offers[0].Split(' ')[2], parser.GetConditions()[0]);
         }
 
         [Fact]
@@ -60,7 +61,7 @@ namespace App.Tests
         [Fact]
         public void ApplyRangesJumpsPastIgnoredBandsOnly()
         {
-            ResultBuffer.IgnoredRanges = new ArrayList { "410000000 - 410000004", "420000000 - 420000200" };
+            Helpers.LoadRanges("410000000 - 410000004\r\n\r\n420000000 - 420000200\r\n");
             Assert.Equal(410000005, Helpers.ApplyRanges(410000003));
             Assert.Equal(410000010, Helpers.ApplyRanges(410000010));
             Assert.Equal(420000201, Helpers.ApplyRanges(420000000));

@@ -44,6 +44,9 @@ public class OfferListingParser
 			reasons = new[] {
 				"NONE"
 			};
+			conditions = new[] {
+				""
+			};
 			return;
 		}
 

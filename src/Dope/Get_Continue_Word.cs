@@ -433,7 +433,10 @@ internal sealed class Helpers
 			string[] lines = Strings.Split(text, "\r\n", -1, CompareMethod.Binary);
 			foreach (string line in lines)
 			{
-				ResultBuffer.IgnoredRanges.Add(line);
+				if (Operators.CompareString(line, "", false) != 0)
+				{
+					ResultBuffer.IgnoredRanges.Add(line);
+				}
 			}
 		}
 	}

@@ -65,12 +65,13 @@ internal sealed class ListStorage
 	// リストを一行ずつ書き込む
 	public static void tf(string path, ArrayList list)
 	{
-		StreamWriter writer = new StreamWriter(path, false, System.Text.Encoding.Default);
-		foreach (object line in list)
+		using (StreamWriter writer = new StreamWriter(path, false, System.Text.Encoding.Default))
 		{
-			writer.WriteLine(line);
+			foreach (object line in list)
+			{
+				writer.WriteLine(line);
+			}
 		}
-		writer.Close();
 	}
 
 	// 表示中のリストをTAB区切りで保存

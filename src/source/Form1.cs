@@ -1344,7 +1344,7 @@ namespace App
 		//*** ブックマークの全削除 ***
 		private void OnClearBookmarksClick(object x, System.EventArgs y)
 		{
-			if (ResultList.Items.Count > 0) {
+			if (bookmarks.Count > 0) {
 				DialogResult res = MessageBox.Show("ブックマークは全てクリアされます。\r\nよろしいですか？", "ブックマークの削除", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
 				
 				if (res == DialogResult.Cancel) {
