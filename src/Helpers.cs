@@ -379,24 +379,24 @@ internal sealed class Helpers
 		DateTime now = DateTime.Now;
 		int hour = now.Hour;
 		int result;
-		if (SettingsFile.Current.quietStartHour <= SettingsFile.Current.quietEndHour)
+		if (SettingsFile.Current.patrolStartHour <= SettingsFile.Current.patrolEndHour)
 		{
-			if (SettingsFile.Current.quietStartHour <= hour & hour < SettingsFile.Current.quietEndHour)
+			if (SettingsFile.Current.patrolStartHour <= hour & hour < SettingsFile.Current.patrolEndHour)
 			{
 				result = 0;
 			}
-			else if (hour < SettingsFile.Current.quietStartHour)
+			else if (hour < SettingsFile.Current.patrolStartHour)
 			{
-				result = checked(SettingsFile.Current.quietStartHour - hour);
+				result = checked(SettingsFile.Current.patrolStartHour - hour);
 			}
 			else
 			{
-				result = checked(SettingsFile.Current.quietStartHour + (24 - hour));
+				result = checked(SettingsFile.Current.patrolStartHour + (24 - hour));
 			}
 		}
-		else if (SettingsFile.Current.quietEndHour <= hour & hour < SettingsFile.Current.quietStartHour)
+		else if (SettingsFile.Current.patrolEndHour <= hour & hour < SettingsFile.Current.patrolStartHour)
 		{
-			result = checked(SettingsFile.Current.quietStartHour - hour);
+			result = checked(SettingsFile.Current.patrolStartHour - hour);
 		}
 		else
 		{

@@ -555,19 +555,19 @@ namespace App
 			//オプションがからのとき用
 			string msg;
 			msg = "";
-			if ((SettingsFile.Current.minPriceText == "")) {
+			if ((SettingsFile.Current.rankingLimitText == "")) {
 				msg = "ランキング";
 			}
-			if ((SettingsFile.Current.maxPriceText == "")) {
+			if ((SettingsFile.Current.lowPriceText == "")) {
 				msg = "安値";
 			}
-			if ((SettingsFile.Current.startPriceText == "")) {
+			if ((SettingsFile.Current.onlyOnePriceText == "")) {
 				msg = "オンリーワン価格";
 			}
-			if ((SettingsFile.Current.endPriceText == "")) {
+			if ((SettingsFile.Current.isolatedPriceText == "")) {
 				msg = "孤立安値";
 			}
-			if ((SettingsFile.Current.stepPriceText == "")) {
+			if ((SettingsFile.Current.isolationRateText == "")) {
 				msg = "孤立レート";
 			}
 			if (msg != "") {
@@ -626,7 +626,7 @@ namespace App
 			uri2.Append(ResultBuffer.ro.GetColumns()[4]);
 			StringBuilder Param3 = new StringBuilder();
 			Param3.Capacity = 2048;
-			Param3.Append(SettingsFile.Current.serviceEndpoint);
+			Param3.Append(SettingsFile.Current.secretKey);
 			
 			StringBuilder Param = new StringBuilder();
 			Param.Capacity = 2048;
@@ -634,7 +634,7 @@ namespace App
 			Param2.Capacity = 2048;
 			
 			StringBuilder Param1 = new StringBuilder();
-			Param1.Append(SettingsFile.Current.marketplaceId);
+			Param1.Append(SettingsFile.Current.accessKeyId);
 			Param1.Append("&SellerId=" + ResultBuffer.ro.GetColumns()[2]);
 			ww_aa = Helpers.GetNextRunTime();
 			
@@ -664,8 +664,8 @@ namespace App
 					int end_node;
 					int st_node;
 					//セットしたISBN範囲を外れたら初期ISBNにフォールバック
-					end_node = int.Parse("4" + SettingsFile.Current.minCodeText);
-					st_node = int.Parse("4" + SettingsFile.Current.maxCodeText);
+					end_node = int.Parse("4" + SettingsFile.Current.patrolStartIsbn);
+					st_node = int.Parse("4" + SettingsFile.Current.patrolEndIsbn);
 					if (bb > st_node) {
 						bb = end_node;
 					}
@@ -731,7 +731,7 @@ namespace App
 					//エラーカウンターリセット
 					err_co = 0;
 				}
-				OfferListingParser info = new OfferListingParser(Responses, int.Parse(SettingsFile.Current.maxPriceText), int.Parse(SettingsFile.Current.startPriceText), int.Parse(SettingsFile.Current.endPriceText), int.Parse(SettingsFile.Current.stepPriceText));
+				OfferListingParser info = new OfferListingParser(Responses, int.Parse(SettingsFile.Current.lowPriceText), int.Parse(SettingsFile.Current.onlyOnePriceText), int.Parse(SettingsFile.Current.isolatedPriceText), int.Parse(SettingsFile.Current.isolationRateText));
 				if (info.GetReasons()[0] == "NONE") {
 					ww.sc(i, false);
 					mae_co = mae_co + 1;
@@ -760,11 +760,11 @@ namespace App
 						Dispatch("Color", "Blue", 0);
 						Dispatch("Show_InputBox", info.nz()[idx], 0);
 						PriceRecord record = new PriceRecord(info.nz()[idx]);
-						int limit = int.Parse(SettingsFile.Current.minPriceText);
+						int limit = int.Parse(SettingsFile.Current.rankingLimitText);
 						if (limit == 0) {
 							limit = 9999999;
 						}
-						if (record.rc() <= limit & record.rd() >= int.Parse(SettingsFile.Current.defaultPriceText)) {
+						if (record.rc() <= limit & record.rd() >= int.Parse(SettingsFile.Current.minListPriceText)) {
 							string bd;
 							string bc;
 							if (record.rd() == 999999) {
@@ -956,13 +956,13 @@ namespace App
 		//*** サイズ復元 ***
 		public void ApplyWindowState()
 		{
-			if (SettingsFile.Current.enableUpdates) {
+			if (SettingsFile.Current.maximized) {
 				this.WindowState = FormWindowState.Maximized;
 			} else {
-				Top = SettingsFile.Current.minListingCount;
-				Left = SettingsFile.Current.maxListingCount;
-				Width = SettingsFile.Current.highPriceLimit;
-				Height = SettingsFile.Current.lowPriceLimit;
+				Top = SettingsFile.Current.windowTop;
+				Left = SettingsFile.Current.windowLeft;
+				Width = SettingsFile.Current.windowWidth;
+				Height = SettingsFile.Current.windowHeight;
 			}
 
 			StatusBar.Items.Add(StatusLabel);
@@ -987,15 +987,15 @@ namespace App
 			//リストビューにレポートビューを割り当て
 			view.View = View.Details;
 			//リストビューに表示するカラムを指定
-			view.Columns.Add("No", SettingsFile.Current.firstTierPercent);
-			view.Columns.Add("タイトル", SettingsFile.Current.secondTierPercent, HorizontalAlignment.Left);
-			view.Columns.Add("定価", SettingsFile.Current.thirdTierPercent, HorizontalAlignment.Right);
-			view.Columns.Add("ランキング", SettingsFile.Current.fourthTierPercent, HorizontalAlignment.Right);
-			view.Columns.Add("コンディション", SettingsFile.Current.fifthTierPercent, HorizontalAlignment.Center);
-			view.Columns.Add("最安値", SettingsFile.Current.sixthTierPercent, HorizontalAlignment.Right);
-			view.Columns.Add("次安値", SettingsFile.Current.seventhTierPercent, HorizontalAlignment.Right);
-			view.Columns.Add("出品状況", SettingsFile.Current.eighthTierPercent, HorizontalAlignment.Center);
-			view.Columns.Add("ISBN", SettingsFile.Current.ninthTierPercent, HorizontalAlignment.Left);
+			view.Columns.Add("No", SettingsFile.Current.numberColumnWidth);
+			view.Columns.Add("タイトル", SettingsFile.Current.titleColumnWidth, HorizontalAlignment.Left);
+			view.Columns.Add("定価", SettingsFile.Current.listPriceColumnWidth, HorizontalAlignment.Right);
+			view.Columns.Add("ランキング", SettingsFile.Current.rankColumnWidth, HorizontalAlignment.Right);
+			view.Columns.Add("コンディション", SettingsFile.Current.conditionColumnWidth, HorizontalAlignment.Center);
+			view.Columns.Add("最安値", SettingsFile.Current.lowestPriceColumnWidth, HorizontalAlignment.Right);
+			view.Columns.Add("次安値", SettingsFile.Current.secondPriceColumnWidth, HorizontalAlignment.Right);
+			view.Columns.Add("出品状況", SettingsFile.Current.reasonColumnWidth, HorizontalAlignment.Center);
+			view.Columns.Add("ISBN", SettingsFile.Current.isbnColumnWidth, HorizontalAlignment.Left);
 			//アイテムの選択表示方法の指定
 			view.FullRowSelect = true;
 			//グリッド線を表示
@@ -1013,14 +1013,14 @@ namespace App
 			FormWindowState state;
 			state = this.WindowState;
 			if ((state == FormWindowState.Maximized)) {
-				SettingsFile.Current.enableUpdates = true;
+				SettingsFile.Current.maximized = true;
 			} else {
-				SettingsFile.Current.enableUpdates = false;
+				SettingsFile.Current.maximized = false;
 				if ((Top > 0) & (Left > 0)) {
-					SettingsFile.Current.minListingCount = Top;
-					SettingsFile.Current.maxListingCount = Left;
-					SettingsFile.Current.lowPriceLimit = Height;
-					SettingsFile.Current.highPriceLimit = Width;
+					SettingsFile.Current.windowTop = Top;
+					SettingsFile.Current.windowLeft = Left;
+					SettingsFile.Current.windowHeight = Height;
+					SettingsFile.Current.windowWidth = Width;
 				}
 			}
 			if (!SettingsFile.SaveSettings()) {
@@ -1049,15 +1049,15 @@ namespace App
 		//*** 表記幅を保存 ***
 		private void OnColumnWidthChanged(object x, ColumnWidthChangedEventArgs e)
 		{
-			SettingsFile.Current.firstTierPercent = ResultList.Columns[0].Width;
-			SettingsFile.Current.secondTierPercent = ResultList.Columns[1].Width;
-			SettingsFile.Current.thirdTierPercent = ResultList.Columns[2].Width;
-			SettingsFile.Current.fourthTierPercent = ResultList.Columns[3].Width;
-			SettingsFile.Current.fifthTierPercent = ResultList.Columns[4].Width;
-			SettingsFile.Current.sixthTierPercent = ResultList.Columns[5].Width;
-			SettingsFile.Current.seventhTierPercent = ResultList.Columns[6].Width;
-			SettingsFile.Current.eighthTierPercent = ResultList.Columns[7].Width;
-			SettingsFile.Current.ninthTierPercent = ResultList.Columns[8].Width;
+			SettingsFile.Current.numberColumnWidth = ResultList.Columns[0].Width;
+			SettingsFile.Current.titleColumnWidth = ResultList.Columns[1].Width;
+			SettingsFile.Current.listPriceColumnWidth = ResultList.Columns[2].Width;
+			SettingsFile.Current.rankColumnWidth = ResultList.Columns[3].Width;
+			SettingsFile.Current.conditionColumnWidth = ResultList.Columns[4].Width;
+			SettingsFile.Current.lowestPriceColumnWidth = ResultList.Columns[5].Width;
+			SettingsFile.Current.secondPriceColumnWidth = ResultList.Columns[6].Width;
+			SettingsFile.Current.reasonColumnWidth = ResultList.Columns[7].Width;
+			SettingsFile.Current.isbnColumnWidth = ResultList.Columns[8].Width;
 		}
 		
 		//*** リストでダブルクリック ***
@@ -1389,7 +1389,7 @@ namespace App
 				//共通メソッド実行
 				return;
 			}
-			DialogResult res = MessageBox.Show("タスクトレイに駐在して自動巡回します。\r\n時刻 " + SettingsFile.Current.quietStartHour + "時 → " + SettingsFile.Current.quietEndHour + "時\r\nISBN 4" + SettingsFile.Current.minCodeText + " → 4" + SettingsFile.Current.maxCodeText + "\r\n\r\nよろしいですか？", "自動巡回", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
+			DialogResult res = MessageBox.Show("タスクトレイに駐在して自動巡回します。\r\n時刻 " + SettingsFile.Current.patrolStartHour + "時 → " + SettingsFile.Current.patrolEndHour + "時\r\nISBN 4" + SettingsFile.Current.patrolStartIsbn + " → 4" + SettingsFile.Current.patrolEndIsbn + "\r\n\r\nよろしいですか？", "自動巡回", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
 			
 			if (res == DialogResult.Cancel) {
 				return;

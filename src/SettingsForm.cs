@@ -14,19 +14,19 @@ namespace App
         {
             this.TextBox8.Text = SettingsFile.Current.sellerId;
             this.TextBox9.Text = SettingsFile.Current.extraNote;
-            this.TextBox6.Text = SettingsFile.Current.marketplaceId;
-            this.TextBox7.Text = SettingsFile.Current.serviceEndpoint;
-            this.TextBox1.Text = SettingsFile.Current.minPriceText;
-            this.TextBox3.Text = SettingsFile.Current.maxPriceText;
-            this.TextBox4.Text = SettingsFile.Current.startPriceText;
-            this.TextBox5.Text = SettingsFile.Current.endPriceText;
-            this.TextBox2.Text = SettingsFile.Current.stepPriceText;
+            this.TextBox6.Text = SettingsFile.Current.accessKeyId;
+            this.TextBox7.Text = SettingsFile.Current.secretKey;
+            this.TextBox1.Text = SettingsFile.Current.rankingLimitText;
+            this.TextBox3.Text = SettingsFile.Current.lowPriceText;
+            this.TextBox4.Text = SettingsFile.Current.onlyOnePriceText;
+            this.TextBox5.Text = SettingsFile.Current.isolatedPriceText;
+            this.TextBox2.Text = SettingsFile.Current.isolationRateText;
             this.CheckBox1.Checked = SettingsFile.Current.excludeAcceptable;
-            this.TextBox10.Text = SettingsFile.Current.quietStartHour.ToString();
-            this.TextBox11.Text = SettingsFile.Current.quietEndHour.ToString();
-            this.TextBox12.Text = SettingsFile.Current.minCodeText;
-            this.TextBox13.Text = SettingsFile.Current.maxCodeText;
-            this.TextBox14.Text = SettingsFile.Current.defaultPriceText;
+            this.TextBox10.Text = SettingsFile.Current.patrolStartHour.ToString();
+            this.TextBox11.Text = SettingsFile.Current.patrolEndHour.ToString();
+            this.TextBox12.Text = SettingsFile.Current.patrolStartIsbn;
+            this.TextBox13.Text = SettingsFile.Current.patrolEndIsbn;
+            this.TextBox14.Text = SettingsFile.Current.minListPriceText;
             switch (this.layoutMode)
             {
                 case 3:
@@ -66,19 +66,19 @@ namespace App
             {
                 App.Configuration.MyProject.Forms.MainForm.RegistrationChanged = true;
             }
-            SettingsFile.Current.marketplaceId = this.StripWhitespace(this.TextBox6.Text);
-            SettingsFile.Current.serviceEndpoint = this.StripWhitespace(this.TextBox7.Text);
-            SettingsFile.Current.minPriceText = this.TextBox1.Text;
-            SettingsFile.Current.maxPriceText = this.TextBox3.Text;
-            SettingsFile.Current.startPriceText = this.TextBox4.Text;
-            SettingsFile.Current.endPriceText = this.TextBox5.Text;
-            SettingsFile.Current.stepPriceText = this.TextBox2.Text;
+            SettingsFile.Current.accessKeyId = this.StripWhitespace(this.TextBox6.Text);
+            SettingsFile.Current.secretKey = this.StripWhitespace(this.TextBox7.Text);
+            SettingsFile.Current.rankingLimitText = this.TextBox1.Text;
+            SettingsFile.Current.lowPriceText = this.TextBox3.Text;
+            SettingsFile.Current.onlyOnePriceText = this.TextBox4.Text;
+            SettingsFile.Current.isolatedPriceText = this.TextBox5.Text;
+            SettingsFile.Current.isolationRateText = this.TextBox2.Text;
             SettingsFile.Current.excludeAcceptable = this.CheckBox1.Checked;
-            SettingsFile.Current.quietStartHour = int.Parse(this.TextBox10.Text);
-            SettingsFile.Current.quietEndHour = int.Parse(this.TextBox11.Text);
-            SettingsFile.Current.minCodeText = this.TextBox12.Text;
-            SettingsFile.Current.maxCodeText = this.TextBox13.Text;
-            SettingsFile.Current.defaultPriceText = this.TextBox14.Text;
+            SettingsFile.Current.patrolStartHour = int.Parse(this.TextBox10.Text);
+            SettingsFile.Current.patrolEndHour = int.Parse(this.TextBox11.Text);
+            SettingsFile.Current.patrolStartIsbn = this.TextBox12.Text;
+            SettingsFile.Current.patrolEndIsbn = this.TextBox13.Text;
+            SettingsFile.Current.minListPriceText = this.TextBox14.Text;
             SettingsFile.SaveSettings();
             this.Close();
         }

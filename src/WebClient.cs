@@ -52,8 +52,8 @@ public class PriceRecord
 	{
 		StringBuilder endpoint = new StringBuilder(ResultBuffer.ro.GetColumns()[3]);
 		StringBuilder marketplace = new StringBuilder(ResultBuffer.ro.GetColumns()[4]);
-		StringBuilder request = new StringBuilder(SettingsFile.Current.marketplaceId + "&SellerId=" + ResultBuffer.ro.GetColumns()[2] + "&ASINList.ASIN.1=" + asin);
-		StringBuilder secret = new StringBuilder(SettingsFile.Current.serviceEndpoint);
+		StringBuilder request = new StringBuilder(SettingsFile.Current.accessKeyId + "&SellerId=" + ResultBuffer.ro.GetColumns()[2] + "&ASINList.ASIN.1=" + asin);
+		StringBuilder secret = new StringBuilder(SettingsFile.Current.secretKey);
 		StringBuilder output = new StringBuilder(2048);
 		string response = WebClient.rx(Helpers.RunNativeCall(endpoint, marketplace, 2, request, secret, output), Resources.Messages._);
 

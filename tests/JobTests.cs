@@ -90,11 +90,11 @@ namespace App.Tests
                     settings.Button2.PerformClick();
                 });
                 form.SettingsMenuItem.PerformClick();
-                Assert.Equal("150", SettingsFile.Current.maxPriceText);
+                Assert.Equal("150", SettingsFile.Current.lowPriceText);
                 Ui.Exit(form);
 
                 form = Ui.Start(fresh: false);
-                Assert.Equal("12300000", SettingsFile.Current.minCodeText);
+                Assert.Equal("12300000", SettingsFile.Current.patrolStartIsbn);
                 Ui.Exit(form);
             });
         }
@@ -243,7 +243,7 @@ namespace App.Tests
             {
                 MainForm form = Ui.Start();
                 Ui.BehindLicence();
-                SettingsFile.Current.serviceEndpoint = "not-the-secret";
+                SettingsFile.Current.secretKey = "not-the-secret";
                 form.IsbnPrefixBox.Text = "10";
                 form.StartScan();
                 Ui.WaitFor(() => form.StatusLabel.Text == Resources.Messages.yu + "1");
@@ -289,10 +289,10 @@ namespace App.Tests
                 SettingsFile.Current.sellerId = "U1";
                 SettingsFile.Current.extraNote = "a@b.jp";
                 int hour = DateTime.Now.Hour;
-                SettingsFile.Current.quietStartHour = (hour + 2) % 24;
-                SettingsFile.Current.quietEndHour = (hour + 3) % 24;
-                SettingsFile.Current.minCodeText = "10000000";
-                SettingsFile.Current.maxCodeText = "10000030";
+                SettingsFile.Current.patrolStartHour = (hour + 2) % 24;
+                SettingsFile.Current.patrolEndHour = (hour + 3) % 24;
+                SettingsFile.Current.patrolStartIsbn = "10000000";
+                SettingsFile.Current.patrolEndIsbn = "10000030";
                 form.IsbnPrefixBox.Text = "10";
                 form.IsbnSuffixBox.Text = "000230";
                 Ui.Reply(DialogResult.OK);
@@ -302,8 +302,8 @@ namespace App.Tests
                 Ui.Pause(1000);
                 Assert.Empty(form.ResultList.Items);
 
-                SettingsFile.Current.quietStartHour = hour;
-                SettingsFile.Current.quietEndHour = hour + 1;
+                SettingsFile.Current.patrolStartHour = hour;
+                SettingsFile.Current.patrolEndHour = hour + 1;
                 Ui.WaitFor(() => form.ResultList.Items.Count >= 6, 60);
                 Assert.Equal(Isbns(form).Take(3), Isbns(form).Skip(3).Take(3));
                 Assert.Matches("^検索済み [24]0 件目まで", form.StatusLabel.Text);

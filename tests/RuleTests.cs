@@ -77,7 +77,7 @@ namespace App.Tests
             Assert.False(SettingsFile.qo());
             string defaults = SettingsFile.SerializeSettings();
             Assert.Equal(defaults, File.ReadAllText(SettingsFile.GetSettingsPath(), Encoding.GetEncoding("shift_jis")));
-            Assert.Equal("00000000", SettingsFile.Current.minCodeText);
+            Assert.Equal("00000000", SettingsFile.Current.patrolStartIsbn);
         }
 
         [Fact]

@@ -155,9 +155,9 @@ namespace App.Tests
             columns[3] = "http://127.0.0.1:18932/Products/2011-10-01";
             columns[4] = "A1VC38T7YXB528";
             ResultBuffer.ro = new TsvRecord(string.Join("\t", columns));
-            SettingsFile.Current.marketplaceId = "AKID1";
-            SettingsFile.Current.serviceEndpoint = Secret;
-            SettingsFile.Current.minPriceText = "100000";
+            SettingsFile.Current.accessKeyId = "AKID1";
+            SettingsFile.Current.secretKey = Secret;
+            SettingsFile.Current.rankingLimitText = "100000";
             SettingsFile.Current.excludeAcceptable = true;
         }
 
