@@ -442,13 +442,13 @@ namespace App
 		private void OnFormLoad(object x, EventArgs y)
 		{
 			bool bx;
-			bx = ResultBuffer.rt(1);
-			bx = ResultBuffer.rt(2);
+			bx = ResultBuffer.CreateIfMissing(1);
+			bx = ResultBuffer.CreateIfMissing(2);
 			this.RegistrationChanged = false;
 			
 			//ini.xmlから設定を読み込む
 			SettingsFile.Current = new AppSettings();
-			if (!SettingsFile.qo()) {
+			if (!SettingsFile.ReadSettingsFile()) {
 				Application.Restart();
 				return;
 			}
@@ -472,10 +472,10 @@ namespace App
 			Helpers.publisherTable = Helpers.LoadPublishers();
 			//AFTファイルの読み込み
 			ResultBuffer.IgnoredRanges = new ArrayList();
-			LoadLines(ResultBuffer.IgnoredRanges, ResultBuffer._);
+			LoadLines(ResultBuffer.IgnoredRanges, ResultBuffer.IgnoredRangesPath);
 			//bmファイルの読み込み
 			bookmarks = new ArrayList();
-			LoadLines(bookmarks, ResultBuffer.rm);
+			LoadLines(bookmarks, ResultBuffer.BookmarksPath);
 			
 			TrayIcon.Visible = false;
 			//サーバーデータ取得スレッド起動
@@ -487,14 +487,14 @@ namespace App
 		private void OnFormClosing(object x, FormClosingEventArgs y)
 		{
 			if (isScanning == true) {
-				MsgBoxResult answer = Interaction.MsgBox(Resources.Messages.zc, MsgBoxStyle.YesNo, "Dope");
+				MsgBoxResult answer = Interaction.MsgBox(Resources.Messages.ExitWhileScanning, MsgBoxStyle.YesNo, "Dope");
 				if (answer == MsgBoxResult.No) {
 					//cancel
 					y.Cancel = true;
 				}
 			} else {
 				if ((RegistrationChanged == false) & (ResultList.Items.Count > 0)) {
-					MsgBoxResult answer2 = Interaction.MsgBox(Resources.Messages.za, MsgBoxStyle.YesNo, "Dope");
+					MsgBoxResult answer2 = Interaction.MsgBox(Resources.Messages.ExitWithUnsavedList, MsgBoxStyle.YesNo, "Dope");
 					if (answer2 == MsgBoxResult.No) {
 						//cancel
 						y.Cancel = true;
@@ -506,7 +506,7 @@ namespace App
 		//*** アプリケーション終了時の処理 ***
 		private void OnFormClosed(object x, FormClosedEventArgs y)
 		{
-			StatusLabel.Text = Resources.Messages.yv;
+			StatusLabel.Text = Resources.Messages.Closing;
 			this.Refresh();
 			this.isStopped = true;
 			if (isScanning) {
@@ -519,8 +519,8 @@ namespace App
 			}
 			
 			SaveWindowState();
-			ListStorage.tf(ResultBuffer._, ResultBuffer.IgnoredRanges);
-			ListStorage.tf(ResultBuffer.rm, bookmarks);
+			ListStorage.WriteLines(ResultBuffer.IgnoredRangesPath, ResultBuffer.IgnoredRanges);
+			ListStorage.WriteLines(ResultBuffer.BookmarksPath, bookmarks);
 		}
 		
 		//*** 停止 ***
@@ -674,7 +674,7 @@ namespace App
 					}
 					//待機モード判定
 					WaitForSlot();
-					TrayIcon.Text = Resources.Messages.yt;
+					TrayIcon.Text = Resources.Messages.PatrolTrayText;
 				}
 				bb = Helpers.ApplyRanges(bb);
 				StringBuilder ItemLookup = new StringBuilder();
@@ -701,7 +701,7 @@ namespace App
 				}
 				//当該スキャン終了
 				if (isStopped) {
-					ww.sc(i, true);
+					ww.Report(i, true);
 					break;
 				}
 				//ここから通常ルーティン
@@ -712,14 +712,14 @@ namespace App
 				string MWS;
 				MWS = Helpers.RunNativeCall(uri, uri2, 1, Param2, Param3, Param);
 				string Responses;
-				Responses = WebClient.rx(MWS, Resources.Messages._);
+				Responses = WebClient.rx(MWS, Resources.Messages.UserAgent);
 				if (Responses == "ERROR") {
 					total_err = total_err + 1;
 					err_co = err_co + 1;
-					Dispatch("Message", Resources.Messages.yu + total_err.ToString(), 0);
+					Dispatch("Message", Resources.Messages.RequestErrors + total_err.ToString(), 0);
 					//連続エラーによる処理強制終了
 					if (err_co == 20) {
-						Dispatch("Message", this.StatusLabel.Text + Resources.Messages.ys, 0);
+						Dispatch("Message", this.StatusLabel.Text + Resources.Messages.StoppedAfterErrors, 0);
 						break;
 					}
 					//データ取得に失敗したら同じノードを捜査
@@ -733,15 +733,15 @@ namespace App
 				}
 				OfferListingParser info = new OfferListingParser(Responses, int.Parse(SettingsFile.Current.lowPriceText), int.Parse(SettingsFile.Current.onlyOnePriceText), int.Parse(SettingsFile.Current.isolatedPriceText), int.Parse(SettingsFile.Current.isolationRateText));
 				if (info.GetReasons()[0] == "NONE") {
-					ww.sc(i, false);
+					ww.Report(i, false);
 					mae_co = mae_co + 1;
 					Dispatch("Color", "Red", 0);
 					Dispatch("Show_InputBox", code, 0);
 					Thread.Sleep(2000);
 					continue;
-				} else if (info.nz()[0] == "") {
+				} else if (info.GetAsins()[0] == "") {
 					//通信に成功したが対象商品なしの場合
-					ww.sc(i, true);
+					ww.Report(i, true);
 					mae_co = 0;
 					Dispatch("Color", "Blue", 0);
 					Dispatch("Show_InputBox", code, 0);
@@ -749,41 +749,41 @@ namespace App
 					continue;
 				} else {
 					//ここからようやく通常ルーティン
-					ww.sc(i, true);
+					ww.Report(i, true);
 					mae_co = 0;
 					int idx;
-					for (idx = 0; idx <= Information.UBound(info.nz(), 1); idx++) {
+					for (idx = 0; idx <= Information.UBound(info.GetAsins(), 1); idx++) {
 						if (isStopped) {
 							stopped = true;
 							break;
 						}
 						Dispatch("Color", "Blue", 0);
-						Dispatch("Show_InputBox", info.nz()[idx], 0);
-						PriceRecord record = new PriceRecord(info.nz()[idx]);
+						Dispatch("Show_InputBox", info.GetAsins()[idx], 0);
+						PriceRecord record = new PriceRecord(info.GetAsins()[idx]);
 						int limit = int.Parse(SettingsFile.Current.rankingLimitText);
 						if (limit == 0) {
 							limit = 9999999;
 						}
-						if (record.rc() <= limit & record.rd() >= int.Parse(SettingsFile.Current.minListPriceText)) {
+						if (record.GetRank() <= limit & record.GetListPrice() >= int.Parse(SettingsFile.Current.minListPriceText)) {
 							string bd;
 							string bc;
-							if (record.rd() == 999999) {
+							if (record.GetListPrice() == 999999) {
 								bd = "-";
 							} else {
-								bd = Strings.Format(record.rd(), "#,#");
+								bd = Strings.Format(record.GetListPrice(), "#,#");
 							}
-							if (record.rc() == 9999999) {
+							if (record.GetRank() == 9999999) {
 								bc = "-";
 							} else {
-								bc = Strings.Format(record.rc(), "#,#");
+								bc = Strings.Format(record.GetRank(), "#,#");
 							}
 							string lmn;
-							lmn = info.nz()[idx] + "\t" + Strings.Format(info.GetLowestPrices()[idx], "#,#") + "\t" + Strings.Format(info.GetSecondPrices()[idx], "#,#") + "\t" + Helpers.ConditionLabel(info.GetConditions()[idx]) + "\t" + Helpers.ReasonLabel(info.GetReasons()[idx]) + "\t" + record.rb() + "\t" + bc + "\t" + bd;
+							lmn = info.GetAsins()[idx] + "\t" + Strings.Format(info.GetLowestPrices()[idx], "#,#") + "\t" + Strings.Format(info.GetSecondPrices()[idx], "#,#") + "\t" + Helpers.ConditionLabel(info.GetConditions()[idx]) + "\t" + Helpers.ReasonLabel(info.GetReasons()[idx]) + "\t" + record.GetTitle() + "\t" + bc + "\t" + bd;
 							Dispatch("Show_Txt", lmn, 0);
 						}
 						
 						int sp;
-						sp = (int)System.Math.Round(2000d / (info.nz().Length));
+						sp = (int)System.Math.Round(2000d / (info.GetAsins().Length));
 						
 						//２秒
 						Thread.Sleep(sp);
@@ -1271,7 +1271,7 @@ namespace App
 				return;
 			}
 			
-			ListStorage.tg();
+			ListStorage.SaveList();
 		}
 		
 		//*** ファイルを開く ***
@@ -1281,7 +1281,7 @@ namespace App
 				Interaction.MsgBox("スキャン中のために実行できません。\r\n一旦スキャンを停止してください。", MsgBoxStyle.OkOnly, null);
 				return;
 			}
-			rowCount = ListStorage.tj();
+			rowCount = ListStorage.OpenList();
 			bookmarkMode = false;
 		}
 		
@@ -1400,7 +1400,7 @@ namespace App
 			autoPatrol = true;
 			ClearStatus();
 			//トレイアイコン表示
-			TrayIcon.Icon = Resources.Messages.yq;
+			TrayIcon.Icon = Resources.Messages.TrayIcon;
 			TrayIcon.Visible = true;
 			TrayIcon.Text = "Dope";
 			this.Hide();

@@ -260,7 +260,7 @@ public class OfferListingParser
 		return this.reasons;
 	}
 
-	public string[] nz()
+	public string[] GetAsins()
 	{
 		return this.asins;
 	}

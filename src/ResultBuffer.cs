@@ -11,18 +11,18 @@ namespace App
 internal sealed class ResultBuffer
 {
 	// AFTファイル（無視ISBN帯）のパス
-	public static string _ = Path.Combine(Application.StartupPath, "AFT.txt");
+	public static string IgnoredRangesPath = Path.Combine(Application.StartupPath, "AFT.txt");
 	// bmファイル（ブックマーク）のパス
-	public static string rm = Path.Combine(Application.StartupPath, "bm.txt");
+	public static string BookmarksPath = Path.Combine(Application.StartupPath, "bm.txt");
 	// 認証サーバーから取得したアカウント情報
 	public static TsvRecord ro;
 	// 無視ISBN帯 "4XXXXXXXX - 4YYYYYYYY"
 	public static ArrayList IgnoredRanges = new ArrayList();
 
 	// 1...AFTファイル、2...bmファイルがなければ空で作成
-	public static bool rt(int kind)
+	public static bool CreateIfMissing(int kind)
 	{
-		string path = kind == 1 ? ResultBuffer._ : ResultBuffer.rm;
+		string path = kind == 1 ? ResultBuffer.IgnoredRangesPath : ResultBuffer.BookmarksPath;
 		if (!Helpers.FileExists(path))
 		{
 			Helpers.CreateEmptyFile(path);
@@ -63,7 +63,7 @@ internal sealed class ResultBuffer
 internal sealed class ListStorage
 {
 	// リストを一行ずつ書き込む
-	public static void tf(string path, ArrayList list)
+	public static void WriteLines(string path, ArrayList list)
 	{
 		using (StreamWriter writer = new StreamWriter(path, false, System.Text.Encoding.Default))
 		{
@@ -75,7 +75,7 @@ internal sealed class ListStorage
 	}
 
 	// 表示中のリストをTAB区切りで保存
-	public static void tg()
+	public static void SaveList()
 	{
 		ListView view = App.Configuration.MyProject.Forms.MainForm.ResultList;
 		SaveFileDialog dialog = new SaveFileDialog();
@@ -92,13 +92,13 @@ internal sealed class ListStorage
 				}
 				rows.Add(string.Join("\t", values));
 			}
-			ListStorage.tf(dialog.FileName, rows);
+			ListStorage.WriteLines(dialog.FileName, rows);
 		}
 		dialog.Dispose();
 	}
 
 	// 保存したリストを開いて表示し、行数を返す
-	public static int tj()
+	public static int OpenList()
 	{
 		MainForm form = App.Configuration.MyProject.Forms.MainForm;
 		OpenFileDialog dialog = new OpenFileDialog();

@@ -88,7 +88,7 @@ internal sealed class SettingsFile
 	}
 
 	// 設定ファイルを読み込む（なければ既定値で作成、読めなければ既定値に戻して false）
-	public static bool qo()
+	public static bool ReadSettingsFile()
 	{
 		string path = SettingsFile.GetSettingsPath();
 		if (!Helpers.FileExists(path))

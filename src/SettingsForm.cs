@@ -190,7 +190,7 @@ namespace App
 
         private void Label25_Click(object sender, EventArgs e)
         {
-            Interaction.MsgBox("Dope Ver.1.0\r\n\r\n" + Resources.Messages.yp, MsgBoxStyle.OkOnly, null);
+            Interaction.MsgBox("Dope Ver.1.0\r\n\r\n" + Resources.Messages.VersionText, MsgBoxStyle.OkOnly, null);
         }
 
         private void TextBox12_Leave(object sender, EventArgs e)

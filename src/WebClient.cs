@@ -55,7 +55,7 @@ public class PriceRecord
 		StringBuilder request = new StringBuilder(SettingsFile.Current.accessKeyId + "&SellerId=" + ResultBuffer.ro.GetColumns()[2] + "&ASINList.ASIN.1=" + asin);
 		StringBuilder secret = new StringBuilder(SettingsFile.Current.secretKey);
 		StringBuilder output = new StringBuilder(2048);
-		string response = WebClient.rx(Helpers.RunNativeCall(endpoint, marketplace, 2, request, secret, output), Resources.Messages._);
+		string response = WebClient.rx(Helpers.RunNativeCall(endpoint, marketplace, 2, request, secret, output), Resources.Messages.UserAgent);
 
 		title = WebUtility.HtmlDecode(RegexUtil.FirstGroup(response, "<ns2:Title>(.+?)</ns2:Title>"));
 		string rankText = RegexUtil.FirstGroup(response, "<Rank>(\\d+?)</Rank>");
@@ -64,17 +64,17 @@ public class PriceRecord
 		listPrice = Helpers.IsInteger(priceText) ? int.Parse(priceText) : 999999;
 	}
 
-	public string rb()
+	public string GetTitle()
 	{
 		return this.title;
 	}
 
-	public int rc()
+	public int GetRank()
 	{
 		return this.rank;
 	}
 
-	public int rd()
+	public int GetListPrice()
 	{
 		return this.listPrice;
 	}
@@ -96,7 +96,7 @@ public class ScanProgress
 	}
 
 	// position...検索したISBN（9桁） found...出品が見つかったか
-	public void sc(int position, bool found)
+	public void Report(int position, bool found)
 	{
 		if (position < last)
 		{

@@ -30,7 +30,7 @@ namespace App.Tests
                 form.ResultList.Columns[1].Width = 222;
                 Ui.Reply(DialogResult.No);
                 form.Close();
-                Assert.Equal(Resources.Messages.za, Ui.Said.Last());
+                Assert.Equal(Resources.Messages.ExitWithUnsavedList, Ui.Said.Last());
                 Assert.False(form.IsDisposed);
                 Ui.Exit(form);
 
@@ -130,7 +130,7 @@ namespace App.Tests
                     });
                     settings.ShowDialog();
                 }
-                Assert.Equal("Dope Ver.1.0\r\n\r\n" + Resources.Messages.yp, Ui.Said.Last());
+                Assert.Equal("Dope Ver.1.0\r\n\r\n" + Resources.Messages.VersionText, Ui.Said.Last());
                 Assert.Equal(new[]
                 {
                     "http://127.0.0.1:18931/account?code=U1&app=Dope&mail=a%40b.jp",
@@ -246,9 +246,9 @@ namespace App.Tests
                 SettingsFile.Current.secretKey = "not-the-secret";
                 form.IsbnPrefixBox.Text = "10";
                 form.StartScan();
-                Ui.WaitFor(() => form.StatusLabel.Text == Resources.Messages.yu + "1");
+                Ui.WaitFor(() => form.StatusLabel.Text == Resources.Messages.RequestErrors + "1");
                 Ui.WaitFor(() => !Ui.Field<bool>(form, "isScanning"), 90);
-                Assert.Equal(Resources.Messages.yu + "20" + Resources.Messages.ys, form.StatusLabel.Text);
+                Assert.Equal(Resources.Messages.RequestErrors + "20" + Resources.Messages.StoppedAfterErrors, form.StatusLabel.Text);
                 Assert.Empty(form.ResultList.Items);
                 Ui.Exit(form);
             });

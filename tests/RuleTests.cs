@@ -40,8 +40,8 @@ namespace App.Tests
             SettingsFile.Current = new AppSettings { excludeAcceptable = excludeAcceptable };
             OfferListingParser parser = new OfferListingParser(Result("4100000014", offers), 100, 1000, 1000, 30);
             Assert.Equal(reason, parser.GetReasons()[0]);
-            Assert.Equal(reason == "" || reason == "NONE" ? "" : "4100000014", parser.nz()[0]);
-            Assert.Equal(parser.nz()[0] == "" ? "" : offers[0].Split(' ')[2], parser.GetConditions()[0]);
+            Assert.Equal(reason == "" || reason == "NONE" ? "" : "4100000014", parser.GetAsins()[0]);
+            Assert.Equal(parser.GetAsins()[0] == "" ? "" : offers[0].Split(' ')[2], parser.GetConditions()[0]);
         }
 
         [Fact]
@@ -52,7 +52,7 @@ namespace App.Tests
                 + Result("4100000022") + "\n"
                 + Result("4100000057", "200 1 Acceptable FBA", "1000 3 VeryGood Merchant");
             OfferListingParser parser = new OfferListingParser(response, 100, 1000, 1000, 30);
-            Assert.Equal(new[] { "4100000014", "4100000057" }, parser.nz());
+            Assert.Equal(new[] { "4100000014", "4100000057" }, parser.GetAsins());
             Assert.Equal(new[] { 1, 200 }, parser.GetLowestPrices());
             Assert.Equal(new[] { 250, 1000 }, parser.GetSecondPrices());
             Assert.Equal(new[] { "Good", "Acceptable" }, parser.GetConditions());
@@ -74,7 +74,7 @@ namespace App.Tests
         {
             File.WriteAllText(SettingsFile.GetSettingsPath(), "broken");
             SettingsFile.Current = new AppSettings();
-            Assert.False(SettingsFile.qo());
+            Assert.False(SettingsFile.ReadSettingsFile());
             string defaults = SettingsFile.SerializeSettings();
             Assert.Equal(defaults, File.ReadAllText(SettingsFile.GetSettingsPath(), Encoding.GetEncoding("shift_jis")));
             Assert.Equal("00000000", SettingsFile.Current.patrolStartIsbn);
@@ -103,9 +103,9 @@ namespace App.Tests
             SettingsFile.Current = new AppSettings();
             Ui.BehindLicence();
             PriceRecord record = new PriceRecord("410000009X");
-            Assert.Equal("夢十夜", record.rb());
-            Assert.Equal(9999999, record.rc());
-            Assert.Equal(999999, record.rd());
+            Assert.Equal("夢十夜", record.GetTitle());
+            Assert.Equal(9999999, record.GetRank());
+            Assert.Equal(999999, record.GetListPrice());
         }
     }
 }

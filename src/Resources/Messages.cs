@@ -6,14 +6,14 @@ namespace App.Resources
         internal const string zh = "アカウント情報を取得できませんでした";
         internal const string zi = "ご利用期限：";
         internal const string zj = "ご利用期限が切れています：";
-        internal const string zc = "スキャン中です。終了しますか？";
-        internal const string za = "リストは保存されていません。終了しますか？";
-        internal const string yv = "終了しています...";
-        internal const string yt = "Dope 自動巡回中";
-        internal const string yu = "リクエストエラー：";
-        internal const string ys = "　連続エラーのためスキャンを停止しました";
-        internal const string yp = "Amazon MWS 中古書籍 価格調査ツール";
-        internal const string _ = "Dope/1.0 (Language=C#; Platform=Windows)";
+        internal const string ExitWhileScanning = "スキャン中です。終了しますか？";
+        internal const string ExitWithUnsavedList = "リストは保存されていません。終了しますか？";
+        internal const string Closing = "終了しています...";
+        internal const string PatrolTrayText = "Dope 自動巡回中";
+        internal const string RequestErrors = "リクエストエラー：";
+        internal const string StoppedAfterErrors = "　連続エラーのためスキャンを停止しました";
+        internal const string VersionText = "Amazon MWS 中古書籍 価格調査ツール";
+        internal const string UserAgent = "Dope/1.0 (Language=C#; Platform=Windows)";
         internal const string ze = "105,118,119,116,63,53,54,57,59,65,57,60,59,62,61,65,75,67,75,77,72,71,70,123,129,127,126,135,92,129,142,132,134,95";
         internal const string zf = "39,111,100,109,113,67";
         internal const string zg = "39,99,115,116,66,74,118,120,110";
@@ -22,7 +22,7 @@ namespace App.Resources
         internal const string zd = "105,118,119,116,63,53,54,57,59,65,57,60,59,62,61,65,75,67,75,77,72,71,70,136,139,131,126,129";
 
         // タスクトレイのアイコン
-        internal static global::System.Drawing.Icon yq
+        internal static global::System.Drawing.Icon TrayIcon
         {
             get { return (global::System.Drawing.Icon)new global::System.ComponentModel.ComponentResourceManager(typeof(global::App.MainForm)).GetObject("NotifyIcon1.Icon"); }
         }
