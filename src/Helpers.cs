@@ -287,7 +287,7 @@ internal sealed class Helpers
 		{
 			if (RegexUtil.IsMatch(lines[i], "\\d+：.+"))
 			{
-				App.Configuration.MyProject.Forms.MainForm.RankingComboBox.Items.Add(lines[i]);
+				App.Configuration.MyProject.Forms.MainForm.PublisherComboBox.Items.Add(lines[i]);
 				string[] parts = Strings.Split(lines[i], "：", -1, CompareMethod.Binary);
 				hashtable[parts[0]] = lines[i];
 			}

@@ -15,7 +15,7 @@ namespace App
 {
 	public partial class MainForm : Form
 	{
-		public delegate void UiCallback(string x, int y);
+		public delegate void UiCallback(string value, int index);
 		
 		#region "各種変数宣言"
 		private System.ComponentModel.IContainer components;
@@ -30,8 +30,8 @@ namespace App
 		internal Label PrefixLabel;
 		internal Label DashLabel1;
 		internal Label DashLabel2;
-		internal ComboBox RankingComboBox;
-		internal Label PriceDashLabel;
+		internal ComboBox PublisherComboBox;
+		internal Label CheckDigitDashLabel;
 		internal ContextMenuStrip ResultContextMenu;
 		internal Label CheckDigitLabel;
 		internal ToolStripMenuItem FileMenuItem;
@@ -104,8 +104,8 @@ namespace App
 			this.PrefixLabel = new Label();
 			this.DashLabel1 = new Label();
 			this.DashLabel2 = new Label();
-			this.RankingComboBox = new ComboBox();
-			this.PriceDashLabel = new Label();
+			this.PublisherComboBox = new ComboBox();
+			this.CheckDigitDashLabel = new Label();
 			this.CheckDigitLabel = new Label();
 			this.FileMenuItem = new ToolStripMenuItem();
 			this.OpenMenuItem = new ToolStripMenuItem();
@@ -248,27 +248,27 @@ namespace App
 			this.DashLabel2.TabIndex = 28;
 			this.DashLabel2.Text = "-";
 			//
-			// RankingComboBox
+			// PublisherComboBox
 			//
-			this.RankingComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.RankingComboBox.FormattingEnabled = true;
-			this.RankingComboBox.Location = new Point(443, 40);
-			this.RankingComboBox.Name = "ComboBox1";
-			this.RankingComboBox.Size = new Size(195, 20);
-			this.RankingComboBox.TabIndex = 37;
-			this.RankingComboBox.TabStop = false;
-			this.RankingComboBox.SelectedIndexChanged += new EventHandler(this.OnRankingChanged);
+			this.PublisherComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.PublisherComboBox.FormattingEnabled = true;
+			this.PublisherComboBox.Location = new Point(443, 40);
+			this.PublisherComboBox.Name = "ComboBox1";
+			this.PublisherComboBox.Size = new Size(195, 20);
+			this.PublisherComboBox.TabIndex = 37;
+			this.PublisherComboBox.TabStop = false;
+			this.PublisherComboBox.SelectedIndexChanged += new EventHandler(this.OnPublisherChanged);
 			//
-			// PriceDashLabel
+			// CheckDigitDashLabel
 			//
-			this.PriceDashLabel.AutoSize = true;
-			this.PriceDashLabel.Font = new Font("MS UI Gothic", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
-			this.PriceDashLabel.Location = new Point(609, 15);
-			this.PriceDashLabel.Margin = new Padding(0);
-			this.PriceDashLabel.Name = "Label14";
-			this.PriceDashLabel.Size = new Size(14, 13);
-			this.PriceDashLabel.TabIndex = 38;
-			this.PriceDashLabel.Text = "-";
+			this.CheckDigitDashLabel.AutoSize = true;
+			this.CheckDigitDashLabel.Font = new Font("MS UI Gothic", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
+			this.CheckDigitDashLabel.Location = new Point(609, 15);
+			this.CheckDigitDashLabel.Margin = new Padding(0);
+			this.CheckDigitDashLabel.Name = "Label14";
+			this.CheckDigitDashLabel.Size = new Size(14, 13);
+			this.CheckDigitDashLabel.TabIndex = 38;
+			this.CheckDigitDashLabel.Text = "-";
 			//
 			// CheckDigitLabel
 			//
@@ -389,8 +389,8 @@ namespace App
 			this.BackColor = SystemColors.Control;
 			this.ClientSize = new Size(797, 471);
 			this.Controls.Add(this.CheckDigitLabel);
-			this.Controls.Add(this.PriceDashLabel);
-			this.Controls.Add(this.RankingComboBox);
+			this.Controls.Add(this.CheckDigitDashLabel);
+			this.Controls.Add(this.PublisherComboBox);
 			this.Controls.Add(this.DashLabel2);
 			this.Controls.Add(this.DashLabel1);
 			this.Controls.Add(this.PrefixLabel);
@@ -441,9 +441,8 @@ namespace App
 		//*** 起動時の処理 ***
 		private void OnFormLoad(object x, EventArgs y)
 		{
-			bool bx;
-			bx = ResultBuffer.CreateIfMissing(1);
-			bx = ResultBuffer.CreateIfMissing(2);
+			ResultBuffer.CreateIfMissing(1);
+			ResultBuffer.CreateIfMissing(2);
 			this.RegistrationChanged = false;
 			
 			//ini.xmlから設定を読み込む
@@ -479,8 +478,8 @@ namespace App
 			
 			TrayIcon.Visible = false;
 			//サーバーデータ取得スレッド起動
-			Thread notify_thread = new Thread(new ThreadStart(InitializeSession));
-			notify_thread.Start();
+			Thread sessionThread = new Thread(new ThreadStart(InitializeSession));
+			sessionThread.Start();
 		}
 
 		//*** 終了確認 ***
@@ -597,26 +596,26 @@ namespace App
 		//*** スキャン用メインスレッド ***
 		public void ScanWorker()
 		{
-			int i = 0;
+			int batchStart = 0;
 			Dispatch("Color", "Green", 0);
 			this.isScanning = true;
 			string code;
 			DateTime ww_aa;
 			DateTime now_aa;
-			string mystart = Helpers.PadToNineDigits(IsbnPrefixBox.Text, IsbnSuffixBox.Text);
-			int bb = Conversions.ToInteger(mystart);
-			code = Helpers.AppendCheckDigit(bb.ToString());
-			this.Invoke(new UiCallback(this.SelectRanking), new object[] {
+			string startDigits = Helpers.PadToNineDigits(IsbnPrefixBox.Text, IsbnSuffixBox.Text);
+			int position = Conversions.ToInteger(startDigits);
+			code = Helpers.AppendCheckDigit(position.ToString());
+			this.Invoke(new UiCallback(this.SelectPublisher), new object[] {
 				code,
 				0
 			});
-			int works;
-			int mae_co, err_co, total_err;
-			mae_co = 0;
-			total_err = 0;
-			err_co = 0;
+			int stride;
+			int missCount, errorsInARow, totalErrors;
+			missCount = 0;
+			totalErrors = 0;
+			errorsInARow = 0;
 			bool stopped = false;
-			ScanProgress ww = new ScanProgress(bb);
+			ScanProgress progress = new ScanProgress(position);
 			
 			StringBuilder uri = new StringBuilder();
 			uri.Capacity = 2048;
@@ -624,18 +623,18 @@ namespace App
 			
 			StringBuilder uri2 = new StringBuilder();
 			uri2.Append(ResultBuffer.ro.GetColumns()[4]);
-			StringBuilder Param3 = new StringBuilder();
-			Param3.Capacity = 2048;
-			Param3.Append(SettingsFile.Current.secretKey);
+			StringBuilder secret = new StringBuilder();
+			secret.Capacity = 2048;
+			secret.Append(SettingsFile.Current.secretKey);
 			
-			StringBuilder Param = new StringBuilder();
-			Param.Capacity = 2048;
-			StringBuilder Param2 = new StringBuilder();
-			Param2.Capacity = 2048;
+			StringBuilder output = new StringBuilder();
+			output.Capacity = 2048;
+			StringBuilder request = new StringBuilder();
+			request.Capacity = 2048;
 			
-			StringBuilder Param1 = new StringBuilder();
-			Param1.Append(SettingsFile.Current.accessKeyId);
-			Param1.Append("&SellerId=" + ResultBuffer.ro.GetColumns()[2]);
+			StringBuilder accountQuery = new StringBuilder();
+			accountQuery.Append(SettingsFile.Current.accessKeyId);
+			accountQuery.Append("&SellerId=" + ResultBuffer.ro.GetColumns()[2]);
 			ww_aa = Helpers.GetNextRunTime();
 			
 			while (true) {
@@ -661,132 +660,132 @@ namespace App
 				}
 				//自動巡回モード
 				if (autoPatrol == true) {
-					int end_node;
-					int st_node;
+					int rangeStart;
+					int rangeEnd;
 					//セットしたISBN範囲を外れたら初期ISBNにフォールバック
-					end_node = int.Parse("4" + SettingsFile.Current.patrolStartIsbn);
-					st_node = int.Parse("4" + SettingsFile.Current.patrolEndIsbn);
-					if (bb > st_node) {
-						bb = end_node;
+					rangeStart = int.Parse("4" + SettingsFile.Current.patrolStartIsbn);
+					rangeEnd = int.Parse("4" + SettingsFile.Current.patrolEndIsbn);
+					if (position > rangeEnd) {
+						position = rangeStart;
 					}
-					if (bb < end_node) {
-						bb = end_node;
+					if (position < rangeStart) {
+						position = rangeStart;
 					}
 					//待機モード判定
 					WaitForSlot();
 					TrayIcon.Text = Resources.Messages.PatrolTrayText;
 				}
-				bb = Helpers.ApplyRanges(bb);
-				StringBuilder ItemLookup = new StringBuilder();
-				for (int hh = 0; hh <= 19; hh++) {
-					if (hh == 0) {
-						i = bb;
+				position = Helpers.ApplyRanges(position);
+				StringBuilder asinList = new StringBuilder();
+				for (int slot = 0; slot <= 19; slot++) {
+					if (slot == 0) {
+						batchStart = position;
 					}
-					code = Helpers.AppendCheckDigit(bb.ToString());
-					ItemLookup.Append("&ASINList.ASIN." + (hh + 1).ToString() + "=" + code);
-					works = Helpers.GetBucket(mae_co) + 1;
-					if (hh == 0 & works > 1) {
+					code = Helpers.AppendCheckDigit(position.ToString());
+					asinList.Append("&ASINList.ASIN." + (slot + 1).ToString() + "=" + code);
+					stride = Helpers.GetBucket(missCount) + 1;
+					if (slot == 0 & stride > 1) {
 						//ShortCut
 						int step;
-						for (step = 1; step <= works; step++) {
-							bb = bb + step;
-							if (bb - System.Math.Round(bb / 10d) * 10 == 0) {
+						for (step = 1; step <= stride; step++) {
+							position = position + step;
+							if (position - System.Math.Round(position / 10d) * 10 == 0) {
 								break;
 							}
 						}
 					} else {
-						bb = bb + works;
+						position = position + stride;
 					}
 					
 				}
 				//当該スキャン終了
 				if (isStopped) {
-					ww.Report(i, true);
+					progress.Report(batchStart, true);
 					break;
 				}
 				//ここから通常ルーティン
-				Param2.Length = 0;
-				Param.Length = 0;
-				Param2.Append(Param1.ToString() + ItemLookup.ToString());
-				Param.Append("");
-				string MWS;
-				MWS = Helpers.RunNativeCall(uri, uri2, 1, Param2, Param3, Param);
-				string Responses;
-				Responses = WebClient.rx(MWS, Resources.Messages.UserAgent);
-				if (Responses == "ERROR") {
-					total_err = total_err + 1;
-					err_co = err_co + 1;
-					Dispatch("Message", Resources.Messages.RequestErrors + total_err.ToString(), 0);
+				request.Length = 0;
+				output.Length = 0;
+				request.Append(accountQuery.ToString() + asinList.ToString());
+				output.Append("");
+				string signedUrl;
+				signedUrl = Helpers.RunNativeCall(uri, uri2, 1, request, secret, output);
+				string response;
+				response = WebClient.rx(signedUrl, Resources.Messages.UserAgent);
+				if (response == "ERROR") {
+					totalErrors = totalErrors + 1;
+					errorsInARow = errorsInARow + 1;
+					Dispatch("Message", Resources.Messages.RequestErrors + totalErrors.ToString(), 0);
 					//連続エラーによる処理強制終了
-					if (err_co == 20) {
+					if (errorsInARow == 20) {
 						Dispatch("Message", this.StatusLabel.Text + Resources.Messages.StoppedAfterErrors, 0);
 						break;
 					}
 					//データ取得に失敗したら同じノードを捜査
 					Thread.Sleep(3000);
-					bb = i;
+					position = batchStart;
 
 					continue;
 				} else {
 					//エラーカウンターリセット
-					err_co = 0;
+					errorsInARow = 0;
 				}
-				OfferListingParser info = new OfferListingParser(Responses, int.Parse(SettingsFile.Current.lowPriceText), int.Parse(SettingsFile.Current.onlyOnePriceText), int.Parse(SettingsFile.Current.isolatedPriceText), int.Parse(SettingsFile.Current.isolationRateText));
-				if (info.GetReasons()[0] == "NONE") {
-					ww.Report(i, false);
-					mae_co = mae_co + 1;
+				OfferListingParser offers = new OfferListingParser(response, int.Parse(SettingsFile.Current.lowPriceText), int.Parse(SettingsFile.Current.onlyOnePriceText), int.Parse(SettingsFile.Current.isolatedPriceText), int.Parse(SettingsFile.Current.isolationRateText));
+				if (offers.GetReasons()[0] == "NONE") {
+					progress.Report(batchStart, false);
+					missCount = missCount + 1;
 					Dispatch("Color", "Red", 0);
 					Dispatch("Show_InputBox", code, 0);
 					Thread.Sleep(2000);
 					continue;
-				} else if (info.GetAsins()[0] == "") {
+				} else if (offers.GetAsins()[0] == "") {
 					//通信に成功したが対象商品なしの場合
-					ww.Report(i, true);
-					mae_co = 0;
+					progress.Report(batchStart, true);
+					missCount = 0;
 					Dispatch("Color", "Blue", 0);
 					Dispatch("Show_InputBox", code, 0);
 					Thread.Sleep(2000);
 					continue;
 				} else {
 					//ここからようやく通常ルーティン
-					ww.Report(i, true);
-					mae_co = 0;
+					progress.Report(batchStart, true);
+					missCount = 0;
 					int idx;
-					for (idx = 0; idx <= Information.UBound(info.GetAsins(), 1); idx++) {
+					for (idx = 0; idx <= Information.UBound(offers.GetAsins(), 1); idx++) {
 						if (isStopped) {
 							stopped = true;
 							break;
 						}
 						Dispatch("Color", "Blue", 0);
-						Dispatch("Show_InputBox", info.GetAsins()[idx], 0);
-						PriceRecord record = new PriceRecord(info.GetAsins()[idx]);
+						Dispatch("Show_InputBox", offers.GetAsins()[idx], 0);
+						PriceRecord record = new PriceRecord(offers.GetAsins()[idx]);
 						int limit = int.Parse(SettingsFile.Current.rankingLimitText);
 						if (limit == 0) {
 							limit = 9999999;
 						}
 						if (record.GetRank() <= limit & record.GetListPrice() >= int.Parse(SettingsFile.Current.minListPriceText)) {
-							string bd;
-							string bc;
+							string listPrice;
+							string rank;
 							if (record.GetListPrice() == 999999) {
-								bd = "-";
+								listPrice = "-";
 							} else {
-								bd = Strings.Format(record.GetListPrice(), "#,#");
+								listPrice = Strings.Format(record.GetListPrice(), "#,#");
 							}
 							if (record.GetRank() == 9999999) {
-								bc = "-";
+								rank = "-";
 							} else {
-								bc = Strings.Format(record.GetRank(), "#,#");
+								rank = Strings.Format(record.GetRank(), "#,#");
 							}
-							string lmn;
-							lmn = info.GetAsins()[idx] + "\t" + Strings.Format(info.GetLowestPrices()[idx], "#,#") + "\t" + Strings.Format(info.GetSecondPrices()[idx], "#,#") + "\t" + Helpers.ConditionLabel(info.GetConditions()[idx]) + "\t" + Helpers.ReasonLabel(info.GetReasons()[idx]) + "\t" + record.GetTitle() + "\t" + bc + "\t" + bd;
-							Dispatch("Show_Txt", lmn, 0);
+							string row;
+							row = offers.GetAsins()[idx] + "\t" + Strings.Format(offers.GetLowestPrices()[idx], "#,#") + "\t" + Strings.Format(offers.GetSecondPrices()[idx], "#,#") + "\t" + Helpers.ConditionLabel(offers.GetConditions()[idx]) + "\t" + Helpers.ReasonLabel(offers.GetReasons()[idx]) + "\t" + record.GetTitle() + "\t" + rank + "\t" + listPrice;
+							Dispatch("Show_Txt", row, 0);
 						}
 						
-						int sp;
-						sp = (int)System.Math.Round(2000d / (info.GetAsins().Length));
+						int pause;
+						pause = (int)System.Math.Round(2000d / (offers.GetAsins().Length));
 						
 						//２秒
-						Thread.Sleep(sp);
+						Thread.Sleep(pause);
 					}
 					if (stopped) {
 						break;
@@ -841,9 +840,9 @@ namespace App
 		}
 
 		//*** パネルの表示色切り替え → Dispatch ***
-		public void SetPanelColor(string x, int y)
+		public void SetPanelColor(string color, int y)
 		{
-			switch (x) {
+			switch (color) {
 				case "Gray":
 					ColorPanel.BackColor = Color.Gray;
 					break;
@@ -860,70 +859,70 @@ namespace App
 		}
 		
 		//*** リストへ書き込み → Dispatch ***
-		public void AddResultRow(string x, int y)
+		public void AddResultRow(string line, int y)
 		{
 			rowCount = rowCount + 1;
 			string[] items;
-			string[] Value;
-			Value = x.Split('\t');
+			string[] values;
+			values = line.Split('\t');
 			items = new string[9];
 			items[0] = rowCount.ToString();
 			//1 タイトル
-			items[1] = Value[5];
+			items[1] = values[5];
 			//2 定価
-			items[2] = Value[7];
+			items[2] = values[7];
 			//3 ランキング
-			items[3] = Value[6];
+			items[3] = values[6];
 			//4 コンディション
-			items[4] = Value[3];
+			items[4] = values[3];
 			//5 最安値
-			items[5] = Value[1];
+			items[5] = values[1];
 			//6 二番目に安い値段
-			items[6] = Value[2];
+			items[6] = values[2];
 			//7 出品一覧
-			items[7] = Value[4];
+			items[7] = values[4];
 			//8 ISBN
-			items[8] = Value[0];
+			items[8] = values[0];
 			ResultList.Items.Add(new ListViewItem(items));
 		}
 		
 		//*** ISBNに対応する項目を選択 ***
-		public void SelectRanking(string x, int y)
+		public void SelectPublisher(string isbn, int y)
 		{
-			RankingComboBox.SelectedItem = Helpers.LookupPrefix(x);
+			PublisherComboBox.SelectedItem = Helpers.LookupPrefix(isbn);
 		}
 		
 		//*** スキャン中のISBNを入力欄へ反映 → Dispatch ***
-		public void ApplyScannedIsbn(string x, int y)
+		public void ApplyScannedIsbn(string isbn, int y)
 		{
-			string get_Code = x.Substring(1, Helpers.matchedPrefixLength);
-			string get_Price;
-			string outPut_Text = "";
-			if (get_Code != IsbnPrefixBox.Text) {
-				outPut_Text = Helpers.LookupPrefix(x);
-				if (outPut_Text == "") {
-					RankingComboBox.SelectedIndex = -1;
+			string prefix = isbn.Substring(1, Helpers.matchedPrefixLength);
+			string suffix;
+			string publisher = "";
+			if (prefix != IsbnPrefixBox.Text) {
+				publisher = Helpers.LookupPrefix(isbn);
+				if (publisher == "") {
+					PublisherComboBox.SelectedIndex = -1;
 				} else {
-					RankingComboBox.SelectedItem = outPut_Text;
+					PublisherComboBox.SelectedItem = publisher;
 				}
-				IsbnPrefixBox.Text = get_Code;
+				IsbnPrefixBox.Text = prefix;
 			}
-			get_Price = (x.Substring(Helpers.matchedPrefixLength + 1, 8 - Helpers.matchedPrefixLength));
-			IsbnSuffixBox.Text = get_Price;
+			suffix = (isbn.Substring(Helpers.matchedPrefixLength + 1, 8 - Helpers.matchedPrefixLength));
+			IsbnSuffixBox.Text = suffix;
 			
 			//チェックデジット
-			CheckDigitLabel.Text = x.Substring(9, 1);
+			CheckDigitLabel.Text = isbn.Substring(9, 1);
 		}
 		
 		//*** 巡回時間外に待機するメソッド ***
 		public void WaitForSlot()
 		{
-			int i;
+			int slot;
 			
-			for (i = Helpers.GetTimeSlot(); (i > 0 & (isStopped == false)); i = Helpers.GetTimeSlot()) {
+			for (slot = Helpers.GetTimeSlot(); (slot > 0 & (isStopped == false)); slot = Helpers.GetTimeSlot()) {
 					Dispatch("Color", "Green", 0);
 					TrayIcon.Text = "Dope 待機中";
-					if (i == 1) {
+					if (slot == 1) {
 						//最後のだけ早い
 						Thread.Sleep((1000));
 					} else {
@@ -935,11 +934,11 @@ namespace App
 		//*** オプション設定画面へジャンプ ***
 		private void OnSettingsClick(object x, System.EventArgs y)
 		{
-			SettingsForm aarik;
-			aarik = new SettingsForm();
-			aarik.layoutMode = userState;
-			aarik.ShowDialog();
-			aarik.Dispose();
+			SettingsForm settings;
+			settings = new SettingsForm();
+			settings.layoutMode = userState;
+			settings.ShowDialog();
+			settings.Dispose();
 			if (RegistrationChanged == true) {
 				//再起動
 				Interaction.MsgBox("ユーザー登録内容が変更されました。Dope は再起動します。", MsgBoxStyle.OkOnly, null);
@@ -1010,9 +1009,7 @@ namespace App
 		public void SaveWindowState()
 		{
 			//位置の保存
-			FormWindowState state;
-			state = this.WindowState;
-			if ((state == FormWindowState.Maximized)) {
+			if ((this.WindowState == FormWindowState.Maximized)) {
 				SettingsFile.Current.maximized = true;
 			} else {
 				SettingsFile.Current.maximized = false;
@@ -1095,26 +1092,24 @@ namespace App
 			}
 		}
 		
-		//*** ランキング選択 ***
-		private void OnRankingChanged(object x, System.EventArgs y)
+		//*** 出版社選択 ***
+		private void OnPublisherChanged(object x, System.EventArgs y)
 		{
-			if (this.RankingComboBox.SelectedItem == null) {
+			if (this.PublisherComboBox.SelectedItem == null) {
 				return;
 			}
-			IsbnPrefixBox.Text = RegexUtil.FirstGroup(this.RankingComboBox.SelectedItem.ToString(), "^(\\d+?)：");
+			IsbnPrefixBox.Text = RegexUtil.FirstGroup(this.PublisherComboBox.SelectedItem.ToString(), "^(\\d+?)：");
 			IsbnSuffixBox.Text = "";
 		}
 		
 		//*** 入力チェック → 出版社コード ***
 		private void OnPrefixChanged(object x, System.EventArgs y)
 		{
-			string wk;
 			if (this.isStopped) {
 				IsbnSuffixBox.Text = "";
 				CheckDigitLabel.Text = "";
 			}
-			wk = IsbnPrefixBox.Text;
-			if (!Helpers.IsInteger(wk)) {
+			if (!Helpers.IsInteger(IsbnPrefixBox.Text)) {
 				//数字以外は廃除
 				IsbnPrefixBox.Text = "";
 			}
@@ -1129,10 +1124,7 @@ namespace App
 		//*** 入力チェック → フリーISBN ***
 		private void OnSuffixChanged(object x, System.EventArgs y)
 		{
-			string wk2;
-			wk2 = IsbnSuffixBox.Text;
-			
-			if (!Helpers.IsInteger(wk2)) {
+			if (!Helpers.IsInteger(IsbnSuffixBox.Text)) {
 				IsbnSuffixBox.Text = "";
 			}
 			if (IsbnSuffixBox.Text.Length > 8 - IsbnPrefixBox.Text.Length) {
@@ -1170,14 +1162,14 @@ namespace App
 		}
 		
 		//右クリックメニューアイテムの表示変更と生成
-		public void BuildContextMenu(int sw)
+		public void BuildContextMenu(int mode)
 		{
-			int ha;
-			for (ha = ResultContextMenu.Items.Count - 1; ha >= 0; ha--) {
+			int i;
+			for (i = ResultContextMenu.Items.Count - 1; i >= 0; i--) {
 				ResultContextMenu.Items.Remove(ResultContextMenu.Items[0]);
 			}
 			ResultContextMenu.Items.Add("モノレートへジャンプする", null, OnJumpToPriceHistory);
-			switch (sw) {
+			switch (mode) {
 				case 1:
 					ResultContextMenu.Items.Add("ブックマークへ追加する", null, OnAddBookmark);
 					break;
@@ -1191,10 +1183,10 @@ namespace App
 		//ブックマーク追加処理
 		private void OnAddBookmark(object x, System.EventArgs y)
 		{
-			string ASIN = ResultList.SelectedItems[0].SubItems[8].Text;
+			string asin = ResultList.SelectedItems[0].SubItems[8].Text;
 
 			//同じタイトルがあったら削除して追加して最下部へ
-			RemoveBookmark(ASIN);
+			RemoveBookmark(asin);
 			bookmarks.Add(GetSelectedRow());
 		}
 		
@@ -1213,25 +1205,25 @@ namespace App
 		//ブックマーク削除
 		public void OnRemoveBookmark(object x, System.EventArgs y)
 		{
-			string find_ASIN = ResultList.SelectedItems[0].SubItems[8].Text;
+			string asin = ResultList.SelectedItems[0].SubItems[8].Text;
 			
 			int idx;
 			for (idx = 0; idx <= (bookmarks.Count - 1); idx++) {
-				if (bookmarks[idx].ToString().IndexOf(find_ASIN) > 0) {
+				if (bookmarks[idx].ToString().IndexOf(asin) > 0) {
 					bookmarks.Remove(bookmarks[idx]);
 					break;
 				}
 			}
 			
 			ResultList.Items.Clear();
-			string[] Values;
-			int b, c;
-			for (b = 0; b <= (bookmarks.Count - 1); b++) {
-				Values = bookmarks[b].ToString().Split('\t');
-				if (Values.Length == 8) {
-					ResultList.Items.Add((b + 1).ToString());
-					for (c = 0; c <= 7; c++) {
-						ResultList.Items[b].SubItems.Add(Values[c]);
+			string[] values;
+			int row, column;
+			for (row = 0; row <= (bookmarks.Count - 1); row++) {
+				values = bookmarks[row].ToString().Split('\t');
+				if (values.Length == 8) {
+					ResultList.Items.Add((row + 1).ToString());
+					for (column = 0; column <= 7; column++) {
+						ResultList.Items[row].SubItems.Add(values[column]);
 					}
 				}
 			}
@@ -1240,16 +1232,16 @@ namespace App
 		//選択行をTAB区切りの一つの文字列に変換
 		public string GetSelectedRow()
 		{
-			StringBuilder bs = new StringBuilder();
-			int ay = 1;
+			StringBuilder builder = new StringBuilder();
+			int column = 1;
 			do {
-				bs.Append(ResultList.SelectedItems[0].SubItems[ay].Text);
-				if (ay < 8) {
-					bs.Append("\t");
+				builder.Append(ResultList.SelectedItems[0].SubItems[column].Text);
+				if (column < 8) {
+					builder.Append("\t");
 				}
-				ay = ay + 1;
-			} while (ay <= 8);
-			return bs.ToString();
+				column = column + 1;
+			} while (column <= 8);
+			return builder.ToString();
 		}
 
 		//*** 右クリックメニューのジャンプ ***
@@ -1321,14 +1313,14 @@ namespace App
 			ResultList.Items.Clear();
 			//リストビュー表示初期化
 			int idx;
-			string[] Values;
+			string[] values;
 			for (idx = 0; idx <= (bookmarks.Count - 1); idx++) {
-				Values = bookmarks[idx].ToString().Split('\t');
-				if (Values.Length == 8) {
+				values = bookmarks[idx].ToString().Split('\t');
+				if (values.Length == 8) {
 					ResultList.Items.Add((idx + 1).ToString());
-					int b;
-					for (b = 0; b <= 7; b++) {
-						ResultList.Items[idx].SubItems.Add(Values[b]);
+					int column;
+					for (column = 0; column <= 7; column++) {
+						ResultList.Items[idx].SubItems.Add(values[column]);
 					}
 				}
 			}

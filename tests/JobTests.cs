@@ -22,7 +22,7 @@ namespace App.Tests
                 string[] saved = File.ReadAllText(Ui.InStartup("Setting.txt"), Encoding.GetEncoding("shift_jis")).Split('\t');
                 Assert.Equal(29, saved.Length);
                 Assert.Equal("100", saved[9]);
-                Assert.Contains("10：新潮社", form.RankingComboBox.Items.Cast<string>());
+                Assert.Contains("10：新潮社", form.PublisherComboBox.Items.Cast<string>());
                 Assert.Equal(Resources.Messages.zj + "2025/12/31", form.StatusLabel.Text);
 
                 form.AddResultRow("4100000014\t1\t250\t良い\t安値\t坊っちゃん\t5,000\t1,500", 0);
@@ -201,7 +201,7 @@ namespace App.Tests
             Ui.Run(() =>
             {
                 MainForm form = Ui.Start();
-                form.RankingComboBox.SelectedItem = "10：新潮社";
+                form.PublisherComboBox.SelectedItem = "10：新潮社";
                 Assert.Equal("10", form.IsbnPrefixBox.Text);
                 form.IsbnSuffixBox.Text = "12a";
                 Assert.Equal("", form.IsbnSuffixBox.Text);
@@ -228,7 +228,7 @@ namespace App.Tests
                 Assert.Equal(new[] { "2", "吾輩は猫である", "2,000", "20,000", "非常によい", "800", "", "オンリーワン", "4100000030" }, Ui.Row(form.ResultList.Items[1]));
                 Assert.Equal(new[] { "3", "それから", "1,800", "30,000", "良い", "200", "1,000", "孤立安値", "4100000057" }, Ui.Row(form.ResultList.Items[2]));
                 Ui.WaitFor(() => form.ColorPanel.BackColor == Color.Tomato && form.IsbnSuffixBox.Text == "000039");
-                Assert.Equal("10：新潮社", form.RankingComboBox.SelectedItem);
+                Assert.Equal("10：新潮社", form.PublisherComboBox.SelectedItem);
                 StopScan(form);
                 Assert.Equal(Color.Gray, form.ColorPanel.BackColor);
                 Assert.Equal(3, form.ResultList.Items.Count);
