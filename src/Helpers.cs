@@ -19,7 +19,7 @@ internal sealed class RegexUtil
 	{
 		int index;
 		MatchCollection matches = Regex.Matches(input, pattern);
-		string[] values = new string[matches.Count - 1 + 1];
+		string[] values = new string[matches.Count];
 		index = 0;
 		foreach (Match match in matches)
 		{
@@ -32,8 +32,7 @@ internal sealed class RegexUtil
 	// 最初の一致の1番目のグループを返す
 	public static string FirstGroup(string input, string pattern)
 	{
-		string value = Regex.Match(input, pattern).Groups[1].ToString();
-		return value;
+		return Regex.Match(input, pattern).Groups[1].ToString();
 	}
 
 	public static bool IsMatch(string input, string pattern)
@@ -57,11 +56,10 @@ internal sealed class Helpers
 	private static extern void res(StringBuilder p0, StringBuilder p1, int p2, StringBuilder p3, StringBuilder p4, StringBuilder p5);
 
 	// DLLの関数を呼び出し、最後の引数に返された文字列を返す
-	public static string RunNativeCall(StringBuilder first, StringBuilder second, int length, StringBuilder third, StringBuilder fourth, StringBuilder output)
+	public static string RunNativeCall(StringBuilder endpoint, StringBuilder marketplace, int operation, StringBuilder request, StringBuilder secret, StringBuilder output)
 	{
-		res(first, second, length, third, fourth, output);
-		string result = output.ToString();
-		return result;
+		res(endpoint, marketplace, operation, request, secret, output);
+		return output.ToString();
 	}
 
 	// 各文字を2桁の数字コードに変換
@@ -119,7 +117,7 @@ internal sealed class Helpers
 	// 指定時刻から指定秒数が経過するまで待機
 	public static void WaitSeconds(DateTime start, int seconds)
 	{
-		while (DateTime.Compare(DateTime.Parse(Conversions.ToString(start)).AddSeconds((double)seconds), DateTime.Parse(Conversions.ToString(DateAndTime.Now))) > 0)
+		while (DateTime.Compare(DateTime.Parse(Conversions.ToString(start)).AddSeconds(seconds), DateTime.Parse(Conversions.ToString(DateAndTime.Now))) > 0)
 		{
 			System.Threading.Thread.Sleep(100);
 		}
@@ -208,7 +206,7 @@ internal sealed class Helpers
 		{
 			return false;
 		}
-		if (!Versioned.IsNumeric((object)text))
+		if (!Versioned.IsNumeric(text))
 		{
 			return false;
 		}
@@ -424,7 +422,7 @@ internal sealed class Helpers
 		}
 	}
 
-	// 除外金額リストの設定
+	// 無視ISBN帯の設定
 	public static void LoadRanges(string text)
 	{
 		ResultBuffer.IgnoredRanges.Clear();
@@ -441,13 +439,13 @@ internal sealed class Helpers
 		}
 	}
 
-	// 金額が除外リストの範囲内であれば範囲の上限を超える金額に置き換える
-	// price...金額
-	public static int ApplyRanges(int price)
+	// ISBNが無視ISBN帯の範囲内であれば帯の上限を超える番号に置き換える
+	// position...ISBN（チェックディジットを除く9桁）
+	public static int ApplyRanges(int position)
 	{
-		if (price > 500000000)
+		if (position > 500000000)
 		{
-			price = 400000000;
+			position = 400000000;
 		}
 		int previousUpper = 0;
 		IEnumerator enumerator = ResultBuffer.IgnoredRanges.GetEnumerator();
@@ -457,12 +455,12 @@ internal sealed class Helpers
 			{
 				string range = Conversions.ToString(enumerator.Current);
 				string[] bounds = Strings.Split(range, " - ", -1, CompareMethod.Binary);
-				if (int.Parse(bounds[0]) <= price & price < int.Parse(bounds[1]))
+				if (int.Parse(bounds[0]) <= position & position < int.Parse(bounds[1]))
 				{
-					price = checked(int.Parse(bounds[1]) + 1);
+					position = checked(int.Parse(bounds[1]) + 1);
 					break;
 				}
-				if (previousUpper <= price & price < int.Parse(bounds[0]))
+				if (previousUpper <= position & position < int.Parse(bounds[0]))
 				{
 					break;
 				}
@@ -477,7 +475,7 @@ internal sealed class Helpers
 				disposable.Dispose();
 			}
 		}
-		return price;
+		return position;
 	}
 
 	// 値を10刻みの区分に振り分ける

@@ -201,11 +201,11 @@ public class OfferListingParser
 		// 有効リストの数が1以上なら配列として設定
 		if (validEntries.Count > 0)
 		{
-			lowestPrices = new int[validEntries.Count - 1 + 1];
-			secondPrices = new int[validEntries.Count - 1 + 1];
-			asins = new string[validEntries.Count - 1 + 1];
-			reasons = new string[validEntries.Count - 1 + 1];
-			conditions = new string[validEntries.Count - 1 + 1];
+			lowestPrices = new int[validEntries.Count];
+			secondPrices = new int[validEntries.Count];
+			asins = new string[validEntries.Count];
+			reasons = new string[validEntries.Count];
+			conditions = new string[validEntries.Count];
 
 			int lastEntry = checked(validEntries.Count - 1);
 			for (int k = 0; k <= lastEntry; k = checked(k + 1))

@@ -555,7 +555,7 @@ namespace App
         public void ExportEntries()
         {
             int i;
-            string @out = "";
+            string ranges = "";
             i = 1;
             string range, entry;
             foreach (object item in EntryList.Items)
@@ -564,17 +564,17 @@ namespace App
                 range = global::Microsoft.VisualBasic.Strings.Mid(entry, 1, 21);
                 if (i == 1)
                 {
-                    @out = range;
+                    ranges = range;
                 }
                 else
                 {
-                    @out = @out + "\r\n" + range;
+                    ranges = ranges + "\r\n" + range;
                 }
 
                 i = checked(i + 1);
             }
 
-            Helpers.LoadRanges(@out);
+            Helpers.LoadRanges(ranges);
         }
 
         private void StartIsbnBox_Leave(object x, global::System.EventArgs y)
@@ -660,9 +660,9 @@ namespace App
             {
                 AddButton.Text = "編集";
                 AddButton.ForeColor = global::System.Drawing.Color.Maroon;
-                string k = EntryList.SelectedItem.ToString();
-                StartIsbnBox.Text = RegexUtil.FirstGroup(k, "^4(\\d{8})");
-                EndIsbnBox.Text = RegexUtil.FirstGroup(k, " - 4(\\d{8})");
+                string entry = EntryList.SelectedItem.ToString();
+                StartIsbnBox.Text = RegexUtil.FirstGroup(entry, "^4(\\d{8})");
+                EndIsbnBox.Text = RegexUtil.FirstGroup(entry, " - 4(\\d{8})");
             }
         }
 

@@ -31,13 +31,13 @@ namespace App
             {
                 case 3:
                 case 4:
-                    this.Label17.Location = new Point(0xa2, 8);
-                    this.Label16.Location = new Point(0x3e8, 8);
+                    this.Label17.Location = new Point(162, 8);
+                    this.Label16.Location = new Point(1000, 8);
                     break;
 
                 default:
                     this.Label16.Location = new Point(200, 8);
-                    this.Label17.Location = new Point(0x3e8, 8);
+                    this.Label17.Location = new Point(1000, 8);
                     break;
             }
         }
@@ -170,7 +170,7 @@ namespace App
             {
                 this.TextBox10.Text = "0";
             }
-            else if (int.Parse(this.TextBox10.Text) > 0x17)
+            else if (int.Parse(this.TextBox10.Text) > 23)
             {
                 this.TextBox10.Text = "";
             }
@@ -182,7 +182,7 @@ namespace App
             {
                 this.TextBox11.Text = "0";
             }
-            else if (int.Parse(this.TextBox11.Text) > 0x18)
+            else if (int.Parse(this.TextBox11.Text) > 24)
             {
                 this.TextBox11.Text = "";
             }
