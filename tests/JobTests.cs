@@ -8,11 +8,11 @@ using Xunit;
 
 namespace App.Tests
 {
-    // One test a job of JOBS.md, through MainForm as Main joins it, against the stand-ins
+    // One test a job, through MainForm as Main joins it, against the stand-ins
     public class JobTests
     {
         [Fact]
-        public void J1_J11_StartCreatesFilesShowsLicenceAndExitKeepsWindowState()
+        public void StartCreatesFilesShowsLicenceAndExitKeepsWindowState()
         {
             Ui.Run(() =>
             {
@@ -57,7 +57,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void J2_SettingsDialogShowsSavesOrDiscardsAndOpensPages()
+        public void SettingsDialogShowsSavesOrDiscardsAndOpensPages()
         {
             Ui.Run(() =>
             {
@@ -100,7 +100,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void J2_ChangedUserCodeMarksTheRegistrationAndLinksOpenTheirPages()
+        public void ChangedUserCodeMarksTheRegistrationAndLinksOpenTheirPages()
         {
             Ui.Run(() =>
             {
@@ -142,7 +142,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void J3_IgnoredBandsAreEditedSkippedByTheScanSavedAndListedAgain()
+        public void IgnoredBandsAreEditedSkippedByTheScanSavedAndListedAgain()
         {
             Ui.Run(() =>
             {
@@ -196,7 +196,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void J4_PublisherAndIsbnBoxesChooseWhereToScan()
+        public void PublisherAndIsbnBoxesChooseWhereToScan()
         {
             Ui.Run(() =>
             {
@@ -215,7 +215,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void J5_ScanListsTheBooksThatMeetTheRulesUntilStopped()
+        public void ScanListsTheBooksThatMeetTheRulesUntilStopped()
         {
             Ui.Run(() =>
             {
@@ -237,7 +237,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void J5_RefusedRequestsAreCountedAndTwentyInARowStopTheScan()
+        public void RefusedRequestsAreCountedAndTwentyInARowStopTheScan()
         {
             Ui.Run(() =>
             {
@@ -255,7 +255,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void J5_J6_RefusedLicenceStartsNeitherScanNorPatrol()
+        public void RefusedLicenceStartsNeitherScanNorPatrol()
         {
             Ui.Run(() =>
             {
@@ -279,7 +279,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void J6_PatrolWaitsForItsHoursScansItsRangeAgainAndStopsFromTheTray()
+        public void PatrolWaitsForItsHoursScansItsRangeAgainAndStopsFromTheTray()
         {
             Ui.Run(() =>
             {
@@ -315,7 +315,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void J7_ResultsSortByColumnAndOpenPagesFromARow()
+        public void ResultsSortByColumnAndOpenPagesFromARow()
         {
             Ui.Run(() =>
             {
@@ -348,7 +348,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void J8_BookmarksAreAddedListedRemovedClearedAndKept()
+        public void BookmarksAreAddedListedRemovedClearedAndKept()
         {
             Ui.Run(() =>
             {
@@ -394,7 +394,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void J9_J10_ListIsSavedToAChosenFileClearedAndOpenedAgain()
+        public void ListIsSavedToAChosenFileClearedAndOpenedAgain()
         {
             Ui.Run(() =>
             {
